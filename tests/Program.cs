@@ -11,7 +11,7 @@ namespace Testes
     public static class Program
     {
         [STAThread]
-        public static int Main(string[] args)
+        public static int Main()
         {
             int aprovados = 0, reprovados = 0, ignorados = 0;
             var fim = new ManualResetEvent(false);
@@ -31,7 +31,8 @@ namespace Testes
                 runner.OnTestSkipped = info => { lock (trava) { ignorados++; } };
                 runner.OnExecutionComplete = info => fim.Set();
 
-                runner.Start(args.Length > 0 ? args[0] : null, parallel: false);
+                // The class filter comes from TESTES_CLASSE: an argument would reach the editor's Form1 as a file to open.
+                runner.Start(Environment.GetEnvironmentVariable("TESTES_CLASSE"), parallel: false);
                 fim.WaitOne();
                 while (runner.Status != AssemblyRunnerStatus.Idle)
                     Thread.Sleep(100);

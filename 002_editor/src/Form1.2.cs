@@ -31,8 +31,8 @@ namespace editor
             writer.WriteStartElement("geral");
             // The code byte is written with byte.ToString(), which gives a decimal number: 0x68 is
             // stored as "104" and 0x36 as "54". Any text not listed, including an empty box, gets
-            // 0x36. "LGI200" and unlisted names both fall to the last branch of the section chain
-            // below, so both write the LGI2000 sections.
+            // 0x36. Unlisted names fall to the last branch of the section chain below, so they
+            // write the LGI2000 sections.
             if (textBoxEquip.Text == "HGI7000") writer.WriteElementString("testador", ((byte)0x68).ToString());
             else if (textBoxEquip.Text == "HP7100") writer.WriteElementString("testador", ((byte)0x70).ToString());
             else if (textBoxEquip.Text == "GBT7200") writer.WriteElementString("testador", ((byte)0x67).ToString());
@@ -40,7 +40,7 @@ namespace editor
             else if (textBoxEquip.Text == "HG371") writer.WriteElementString("testador", ((byte)0x33).ToString());
             else if (textBoxEquip.Text == "HG371+TF371") writer.WriteElementString("testador", ((byte)0x74).ToString());
             else if (textBoxEquip.Text == "HGF148") writer.WriteElementString("testador", ((byte)0x38).ToString());
-            else if (textBoxEquip.Text == "LGI200") writer.WriteElementString("testador", ((byte)0x69).ToString());
+            else if (textBoxEquip.Text == "LGI2000") writer.WriteElementString("testador", ((byte)0x69).ToString());
             else writer.WriteElementString("testador", ((byte)0x36).ToString());
             writer.WriteElementString("testadorVariacao", textBoxEquipVar.Text);
             // bool.ToString() writes "True" or "False", which Convert.ToBoolean reads back without

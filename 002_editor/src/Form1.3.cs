@@ -270,7 +270,7 @@ namespace editor {
             ComboBox comboIR;
             
             byte testador_id = Convert.ToByte(doc.SelectNodes("/configEnsaio/geral/testador")[0].InnerText);
-            if (testador_id == (byte)TestadorIds.HGI7000) comboIR = comboBoxOrdem2;
+            if (testador_id == (byte)TestadorIds.HP7100) comboIR = comboBoxOrdem2;
             else comboIR = comboBoxOrdem4;
             
             comboIR.SelectedIndex = (byte)Convert.ToUInt32(doc.SelectNodes("/configEnsaio/ensaioIR/ordem")[0].InnerText);
@@ -452,8 +452,8 @@ namespace editor {
                 ensaio.configLGI2000TF.medidas[numero].tempo = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/tempo")[a].InnerText);
                 ensaio.configLGI2000TF.medidas[numero].v_max = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/v_max")[a].InnerText);
                 ensaio.configLGI2000TF.medidas[numero].v_min = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/v_min")[a].InnerText);
-                ensaio.configLGI2000TF.medidas[numero].i_max = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_max")[a].InnerText);
-                ensaio.configLGI2000TF.medidas[numero].i_min = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_min")[a].InnerText);
+                ensaio.configLGI2000TF.medidas[numero].i_max = Convert.ToDouble(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_max")[a].InnerText);
+                ensaio.configLGI2000TF.medidas[numero].i_min = Convert.ToDouble(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/i_min")[a].InnerText);
                 ensaio.configLGI2000TF.medidas[numero].p_max = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/p_max")[a].InnerText);
                 ensaio.configLGI2000TF.medidas[numero].p_min = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/p_min")[a].InnerText);
                 ensaio.configLGI2000TF.medidas[numero].limite_pi = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/medidaTF/limite_pi")[a].InnerText);

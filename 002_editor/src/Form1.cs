@@ -9,6 +9,7 @@ namespace editor
         /// file that loaded.
         /// </summary>
         private string nomeArquivoEditado;
+        private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem arquivoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem carregarToolStripMenuItem;
@@ -449,7 +450,7 @@ namespace editor
         private System.Windows.Forms.CheckBox checkBoxTipoNome;
         private System.Windows.Forms.Button buttonClonarMedida;
         public System.Windows.Forms.CheckBox checkBoxScanner;
-        private System.Windows.Forms.CheckBox checkBoxModTrif;
+        public System.Windows.Forms.CheckBox checkBoxModTrif;
         private System.Windows.Forms.DataGridViewTextBoxColumn Medida;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Inicio;
         private System.Windows.Forms.DataGridViewTextBoxColumn Metodo;

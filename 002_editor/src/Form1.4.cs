@@ -396,8 +396,9 @@ namespace editor
             string[] DMT1 = { "T1", "Bdm1", "V110" };
             string[] DMT2 = { "T2", "Bdm2" };
 
-            // -1 marks "no current cell". The restore below runs only for a row greater than zero,
-            // so both -1 and row 0 are left alone.
+            // -1 marks "no current cell". The restore below runs only for a row greater than zero
+            // that still exists after the refill (Eliminar may have removed it), so -1 and row 0
+            // are left alone.
             int col = -1, row = -1;
             if (dataGridHGI7000LC.CurrentCell != null)
             {
@@ -449,7 +450,7 @@ namespace editor
 
             dataGridHGI7000LC.ClearSelection();
 
-            if(row > 0)
+            if(row > 0 && row < dataGridHGI7000LC.Rows.Count)
                 dataGridHGI7000LC.CurrentCell = dataGridHGI7000LC.Rows[row].Cells[col];
             
             if(rowScroll > 0)

@@ -173,10 +173,9 @@ namespace CONTROLADOR
             resultadoFinal = (buffer[p++] == 1);
             d = buffer[p++];
             m = buffer[p++];
-            // Year is stored as given here, unlike the HG371 and HGI7000 layouts, which add 2000.
-            // A zero year, month or day would make the DateTime constructor throw, so each is
-            // forced to 1, for example 0/0/0 becomes 01/01/0001.
-            tam = buffer[p++]; int ano = tam;
+            // Year is stored as an offset from 2000, as in the HG371 and HGI7000 layouts. A zero
+            // month or day would make the DateTime constructor throw, so each is forced to 1.
+            tam = 2000 + buffer[p++]; int ano = tam;
             h = buffer[p++];
             int min = buffer[p++];
             tam = buffer[p++]; int s = tam;
@@ -305,7 +304,7 @@ namespace CONTROLADOR
             resultadoFinal = (buffer[p++] == 1);
             d = buffer[p++];
             m = buffer[p++];
-            tam = buffer[p++]; int ano = tam;
+            tam = 2000 + buffer[p++]; int ano = tam;
             h = buffer[p++];
             int min = buffer[p++];
             tam = buffer[p++]; int s = tam;

@@ -137,6 +137,7 @@ namespace Testes
             Assert.Equal(variacao, aberto.textBoxEquipVar.Text);
             Assert.Equal(ordens(form1), ordens(aberto));
             Assert.Equal(descreve(form1.ensaio), descreve(aberto.ensaio));
+            if (listas.Contains("configLGI2000TF")) Assert.True(((RadioButton)aberto.Controls.Find("radioButtonTFCorrente", true)[0]).Checked);
             form1.Dispose();
             aberto.Dispose();
         }

@@ -441,6 +441,7 @@ namespace editor {
 
             int quant = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/quant")[0].InnerText);
             ensaio.configLGI2000TF.formaControle = Convert.ToInt16(doc.SelectNodes("/configEnsaio/ensaioTF/formaControle")[0].InnerText);
+            if (ensaio.configLGI2000TF.formaControle == 1) radioButtonTFCorrente.Checked = true; else radioButtonTFPotencia.Checked = true;
 
             ensaio.configLGI2000TF.medidas.Clear();
             for (a = 0; a < quant; a++) ensaio.configLGI2000TF.medidas.Add(new ConfigMedidaTF());

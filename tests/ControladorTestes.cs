@@ -1,0 +1,290 @@
+using System;
+using System.IO;
+using System.Linq;
+using CONTROLADOR;
+using Xunit;
+using static Testes.AmbienteControlador;
+
+namespace Testes
+{
+    /// <summary>
+    /// A janela principal do controlador com o testador simulado (USB.USBLib ou Testador.exe):
+    /// ensaios de cada família, parada, retomada, início pelo equipamento, resultados gravados no
+    /// testador e a configuração da validação.
+    /// </summary>
+    public class ControladorTestes
+    {
+        const string HGI7000 = "<geral><testador>104</testador></geral>"
+            + "<ensaioHP><ordem>1</ordem><quant>1</quant><medidaHP><tempo>10</tempo><tensao>1000</tensao><corrente>10</corrente></medidaHP></ensaioHP>"
+            + "<ensaioGB><ordem>2</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
+            + "<ensaioLC><ordem>3</ordem><quant>1</quant><msgInicio>False</msgInicio><medidaLC><tempo1>10</tempo1><caMax>500</caMax><ccMax>500</ccMax></medidaLC></ensaioLC>"
+            + "<ensaioIR><ordem>4</ordem><quant>1</quant><medidaIR><tempo>10</tempo><tensao>500</tensao><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>";
+
+        const string HG371TF371 = "<geral><testador>116</testador></geral>"
+            + "<ensaioHP><ordem>1</ordem><quant>1</quant><medidaHP><tempo>10</tempo><tensaoMinima>1200</tensaoMinima><tensaoMaxima>1300</tensaoMaxima><corrente>5</corrente></medidaHP></ensaioHP>"
+            + "<ensaioGB><ordem>2</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
+            + "<ensaioTF><ordem>3</ordem><quant>1</quant><medidaTF><tempo>10</tempo><vmin>200</vmin><vmax>240</vmax><imax>5</imax><papmax>2000</papmax><patmax>2000</patmax><fpmax>1</fpmax></medidaTF></ensaioTF>";
+
+        // IR por último: uma reprovação antes do TF abriria a pergunta (MessageBox) do ensaio funcional.
+        const string LGI2000 = "<geral><testador>105</testador></geral>"
+            + "<ensaioGB><ordem>1</ordem><quant>1</quant><medidaGB><tempo>10</tempo><r_max>100</r_max></medidaGB></ensaioGB>"
+            + "<ensaioLC><ordem>2</ordem><quant>1</quant><medidaLC><tempo1>10</tempo1><i_max>500</i_max></medidaLC></ensaioLC>"
+            + "<ensaioTF><ordem>3</ordem><quant>1</quant><medidaTF><tempo>10</tempo><v_min>200</v_min><v_max>240</v_max><p_max>2000</p_max></medidaTF></ensaioTF>"
+            + "<ensaioIR><ordem>4</ordem><quant>1</quant><medidaIR><tempo>10</tempo><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>";
+
+        /// <summary>
+        /// Um ensaio completo pela janela: confere o veredito, os contadores e o relatório gravado.
+        /// </summary>
+        static void ensaioCompleto(AmbienteControlador amb, string ensaio, string veredito)
+        {
+            amb.Ensaio("rotina", ensaio);
+            Form1 form = amb.AbreForm1();
+            Inicia(form, "rotina", "ID-" + veredito);
+            string relatorio = AguardaFim(form);
+
+            Assert.Contains("Resultado final - " + veredito, relatorio);
+            Assert.Equal("1", form.textBoxEnsaiosRealizados.Text);
+            Assert.Equal(veredito == "APROVADO" ? "1" : "0", form.textBoxAprovados.Text);
+            Assert.Equal(veredito == "APROVADO" ? "0" : "1", form.textBoxReprovados.Text);
+            Assert.NotEqual("", form.textBoxDuracaoMedia.Text);
+            string linha = form.textoSaida.Lines.First(l => l.StartsWith("Resultados gravados em: "));
+            Assert.Contains("ID-" + veredito, File.ReadAllText(linha.Substring(24)));
+            Assert.True(form.btnInicia.Enabled);
+        }
+
+        [Fact]
+        public void EnsaioHGI7000ComHPGBLCIRAprova()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+                ensaioCompleto(amb, HGI7000, "APROVADO");
+        }
+
+        [Fact]
+        public void EnsaioHG371TF371Aprova()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Testador("CODIGO", 116);
+                ensaioCompleto(amb, HG371TF371, "APROVADO");
+            }
+        }
+
+        [Fact]
+        public void EnsaioLGI2000ComIsolacaoBaixaReprova()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Testador("CODIGO", 105);
+                amb.Testador("ISOLACAO", 500);
+                ensaioCompleto(amb, LGI2000, "REPROVADO");
+            }
+        }
+
+        /// <summary>Responde à instrução que ExecutaEnsaio abriu: Continuar ou Cancelar.</summary>
+        static void respondeInstrucao(Form1 form, bool continua)
+        {
+            Assert.True(Aguarda(() => form.formInstrucao != null && form.formInstrucao.Visible));
+            (continua ? form.formInstrucao.btnContinuar : form.formInstrucao.btnCancelar).PerformClick();
+            form.formInstrucao = null;
+        }
+
+        [Fact]
+        public void StopDuranteMedidaCancelaEnsaio()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Ensaio("rotina", HGI7000);
+                Form1 form = amb.AbreForm1();
+                Inicia(form, "rotina", "PARA");
+                Assert.True(Aguarda(() => form.btnStop.Enabled)); // o primeiro passo (HP) medindo
+                form.btnStop.PerformClick();
+                string relatorio = AguardaFim(form);
+                // ExecutaEnsaio ainda abre a instrução do passo interrompido, com a janela desabilitada
+                if (Aguarda(() => form.formInstrucao != null && form.formInstrucao.Visible, 2000))
+                    form.formInstrucao.btnCancelar.PerformClick();
+
+                Assert.Contains("Medida interrompida", relatorio);
+                Assert.EndsWith("ENSAIO CANCELADO\n", relatorio);
+                Assert.DoesNotContain("aterramento", relatorio);
+                Assert.Equal(0, form.ensaiosRealizados);
+                Assert.True(form.btnInicia.Enabled && form.comboBoxEnsaios.Enabled && !form.btnStop.Enabled);
+            }
+        }
+
+        [Fact]
+        public void FecharJanelaDuranteMedidaCancelaEnsaio()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Ensaio("rotina", HGI7000);
+                Form1 form = amb.AbreForm1();
+                Inicia(form, "rotina", "FECHA");
+                Assert.True(Aguarda(() => form.btnStop.Enabled));
+                form.Close();
+
+                Assert.False(form.ensaioExecutando);
+                Assert.Contains("Medida interrompida", form.textoSaida.Text);
+                Assert.DoesNotContain("aterramento", form.textoSaida.Text);
+            }
+        }
+
+        [Fact]
+        public void RetomaEnsaioInterrompidoNoPassoSalvo()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Ensaio("rotina", "<geral><testador>104</testador></geral>"
+                    + "<ensaioGB><ordem>1</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
+                    + "<ensaioIR><ordem>2</ordem><quant>1</quant><medidaIR><inicio>False</inicio><tempo>10</tempo><tensao>500</tensao><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>");
+                Form1 form = amb.AbreForm1();
+                Inicia(form, "rotina", "RETOMA");
+                respondeInstrucao(form, false); // o ensaio para antes do IR
+                Assert.EndsWith("ENSAIO CANCELADO\n", AguardaFim(form));
+                string parcial = "resultados/parciais/RETOMA.parcial";
+                Assert.True(File.Exists(parcial));
+
+                form.retomaEnsaio(parcial);
+                respondeInstrucao(form, true);
+                string relatorio = AguardaFim(form);
+
+                Assert.DoesNotContain("aterramento", relatorio);
+                Assert.Contains("isolação - Iniciando", relatorio);
+                Assert.Contains("Identificação: RETOMA", relatorio);
+                Assert.Contains("Resultado final - APROVADO", relatorio);
+                Assert.False(File.Exists(parcial));
+            }
+        }
+
+        [Fact]
+        public void InicioRecusadoSemEnsaioOuSemTestador()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            using (ConfirmaIdentificacao("NAO"))
+            {
+                amb.Testador("SEM_USB", 1);
+                amb.Ensaio("rotina", HGI7000);
+                Form1 form = amb.AbreForm1();
+                Assert.Contains("não detectado", form.toolStripStatusLabel1.Text);
+
+                form.btnInicia.PerformClick();
+                Assert.Contains("Selecione uma configuração de ensaio.", form.textoSaida.Text);
+                form.comboBoxEnsaios.SelectedIndex = 0;
+                form.btnInicia.PerformClick();
+                Assert.Contains("Testador não detectado", form.textoSaida.Text);
+
+                Aguarda(() => false, 300);
+                Assert.False(form.ensaioExecutando);
+                Assert.True(form.btnInicia.Enabled && form.comboBoxEnsaios.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ConectaPorTCPAoTestadorExe()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Testador("CODIGO", 116);
+                amb.Testador("FIRMWARE", 123);
+                amb.Testador("NUMSERIE", 4321);
+                File.WriteAllText("memoria.txt", string.Join(" ", Enumerable.Repeat("00", 2 * 8 * 59)));
+                amb.Testador("MEMORIA", Path.GetFullPath("memoria.txt"));
+                amb.IniciaTestadorTCP();
+                amb.Configura(c => c.tcpHabilitada = true);
+                Form1 form = amb.AbreForm1();
+
+                Assert.True(Aguarda(() => form.comboBoxResultados.Items.Count == 2));
+                Assert.Equal(116, form.testadorModelo);
+                Assert.Equal(123, form.testadorFirmware);
+                Assert.Equal(4321, form.testadorNumSerie);
+                Assert.Equal("Dispositivo WIFI conectado.HG371+TF371 ID: 4321 Firmware: 1.23", form.toolStripStatusLabel1.Text);
+            }
+        }
+
+        [Fact]
+        public void BotaoStartDoEquipamentoIniciaEnsaio()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Testador("CODIGO", 116);
+                var testador = amb.IniciaTestadorTCP();
+                amb.Configura(c => { c.tcpHabilitada = true; c.cfgInicio = CfgInicio.SOMENTE_EQUIP; });
+                amb.Ensaio("rotina", HG371TF371);
+                Form1 form = amb.AbreForm1();
+                Assert.True(Aguarda(() => form.comunicacao.dispositivoDisponivel() && form.testadorModelo == 116));
+                form.comboBoxEnsaios.SelectedIndex = 0;
+                Assert.False(form.btnInicia.Enabled);
+
+                ConfirmaIdentificacao("START");
+                testador.StandardInput.WriteLine();
+                string relatorio = AguardaFim(form);
+
+                Assert.Contains("Identificação: START", relatorio);
+                Assert.Contains("Resultado final - APROVADO", relatorio);
+                Assert.False(form.btnInicia.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ResultadoGravadoNoTestadorViraRelatorioTXT()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                // Registro HGI7000 (firmware 1.37): um passo de HP, id SERIE-42, 1500 V e 1,234 mA.
+                byte[] registro = new byte[8 * 59];
+                registro[2] = 1;
+                registro[6] = 1;
+                registro[16] = 1;
+                new byte[] { 15, 3, 24, 10, 30, 0 }.CopyTo(registro, 17);
+                "REF00001SERIE-42            ".Select(c => (byte)c).ToArray().CopyTo(registro, 23);
+                new byte[] { 0xDC, 0x05 }.CopyTo(registro, 52);
+                new byte[] { 0xD2, 0x04 }.CopyTo(registro, 72);
+                File.WriteAllText("memoria.txt", string.Join(" ", registro.Select(b => b.ToString("X2"))));
+                amb.Testador("MEMORIA", Path.GetFullPath("memoria.txt"));
+                Form1 form = amb.AbreForm1();
+                Assert.Equal(new object[] { "1/1" }, form.comboBoxResultados.Items.Cast<object>());
+
+                form.comboBoxResultados.SelectedIndex = 0;
+
+                string linha = form.textoSaida.Lines.First(l => l.Contains(" gravado em: "));
+                string arquivo = linha.Substring(linha.IndexOf(" gravado em: ") + 13);
+                Assert.StartsWith("resultados", arquivo);
+                string txt = File.ReadAllText(arquivo);
+                Assert.Contains("SERIE-42", txt);
+                Assert.Contains("15/03/2024", txt);
+                Assert.Contains("1500", txt);
+            }
+        }
+
+        [Fact]
+        public void ConfiguracaoDaValidacaoGravadaEmCfgValidaELidaDeVolta()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            using (FormValidacao formValidacao = new FormValidacao())
+            {
+                formValidacao.Show();
+                formValidacao.checkBoxHabilitada.Checked = true;
+                formValidacao.textBoxServidor.Text = "127.0.0.1";
+                formValidacao.textBoxBD.Text = "auditoria";
+                formValidacao.textBoxAdm.Text = "admin";
+                formValidacao.textBoxConfiguradores.Text = "ana,rui";
+                formValidacao.btnOK.PerformClick();
+                Validacao.habilitada = false;
+                Validacao.servidor = Validacao.bd = Validacao.adm = "";
+                Validacao.configuradores.Clear();
+                try
+                {
+                    Validacao.carrega();
+                    Assert.True(Validacao.habilitada);
+                    Assert.Equal("127.0.0.1", Validacao.servidor);
+                    Assert.Equal("auditoria", Validacao.bd);
+                    Assert.Equal("admin", Validacao.adm);
+                    Assert.Equal(new[] { "ana", "rui" }, Validacao.configuradores);
+                }
+                finally
+                {
+                    Validacao.habilitada = false; // sem SQL Server nos outros testes
+                }
+            }
+        }
+    }
+}

@@ -16,6 +16,8 @@ namespace Simulador
         {
             TestadorSimulado testador = new TestadorSimulado();
             TcpListener servidor = new TcpListener(IPAddress.Loopback, 13000);
+            // A host started again right after another one stopped can take the port at once.
+            servidor.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             servidor.Start();
             Console.WriteLine("Testador simulado " + testador.config.codigo + " em 127.0.0.1:13000. Enter = botão start.");
 

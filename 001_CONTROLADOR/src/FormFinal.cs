@@ -21,25 +21,8 @@ namespace CONTROLADOR
         {
             InitializeComponent();
 
-            // Um rótulo e uma caixa para cada campo pedido, abaixo do título.
-            int y = 40;
-            foreach (CampoDigitado campo in resultado.dadosDigitadosFinal.campos)
-            {
-                if (!campo.habilitado) continue;
-                Label label = new Label();
-                label.AutoSize = true;
-                label.Location = new System.Drawing.Point(12, y + 3);
-                label.Text = campo.nome + ":";
-                TextBox textBox = new TextBox();
-                textBox.Location = new System.Drawing.Point(130, y);
-                textBox.Size = new System.Drawing.Size(240, 20);
-                textBox.Text = campo.valor;
-                Controls.Add(label);
-                Controls.Add(textBox);
-                campos.Add(campo);
-                textBoxesCampos.Add(textBox);
-                y += 30;
-            }
+            // Os campos pedidos, abaixo do título.
+            int y = FormIdentificacao.adicionaCampos(this, resultado.dadosDigitadosFinal.campos, 40, campos, textBoxesCampos);
             btnOK.Top = y + 10;
             ClientSize = new System.Drawing.Size(ClientSize.Width, y + 50);
         }

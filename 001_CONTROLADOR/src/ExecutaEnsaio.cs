@@ -868,9 +868,7 @@ namespace CONTROLADOR
                 { //estorou o timeout
                     MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: G03.");
                     log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: G03.");
-                    // The message box and the log say G03 for this timeout, while the output text
-                    // says G02.
-                    txt = "\t\tConexão perdida. Código: G02.";
+                    txt = "\t\tConexão perdida. Código: G03.";
                     textoSaida.BeginInvoke(delegado, txt, Color.Black);
                     erroComunicacao = true;
                 }
@@ -1039,14 +1037,12 @@ namespace CONTROLADOR
 
 
 
-                        // Unlike HP, GB and LC, this loop does not continue on 13. An unlock
-                        // answer therefore ends the poll with none of the result branches taken.
                         Thread.Sleep(300);
                         //vai indicar:  1 - estou aguardando retorno, 2 - houve um erro 5 - resultado apurado e sem erros
                         ret = pai.comunicacao.solicitaRespostaIR(ensaio, resultado, contaMedida, 200);
 
 
-                    } while ((ret == 1) | (ret == 6));
+                    } while ((ret == 1) | (ret == 6) | (ret == 13));
                 }
 
                 if (habilitaBtnInstrucao) pai.BeginInvoke(delegadoAguardaDesbloqueio, false); //desabilita o botão na tela
@@ -1398,7 +1394,7 @@ namespace CONTROLADOR
                 if (ret == 0)
                 { //estorou o timeout
                     MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: L03.");
-                    log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: HL03.");
+                    log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: L03.");
                     txt = "\t\tConexão perdida. Código: L03.";
                     textoSaida.BeginInvoke(delegado, txt, Color.Black);
                     erroComunicacao = true;
@@ -1512,10 +1508,8 @@ namespace CONTROLADOR
                                 log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: L02.");
                             }
                             pai.interrompeEnsaio = false;
-                            // An interrupt gives ret 3, which none of the branches below handle,
-                            // so the outer loop sends the reading again.
-                            ret = 3; //coloca como erro
-                            resultado.resultadoLC.medidas[contaMedida].ifugaCA = 3;
+                            ret = 2; //coloca como erro
+                            pai.comunicacao.codErroRecebido = 3; //medida interrompida
                             break;
                         }
 
@@ -1574,8 +1568,7 @@ namespace CONTROLADOR
                 }
                 if (ret == 2)
                 { //erro
-                    // On an error answer the message index is taken from resultadoLC.vAlim.
-                    txt = "\t\t" + msgsErro[resultado.resultadoLC.vAlim];
+                    txt = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(delegado, txt, Color.Red);
                     return false;
                 }

@@ -391,7 +391,8 @@ namespace CONTROLADOR
                     m.coluna("Corrente de fuga CA (uA)", r.ifugaCA);
                     m.coluna("Corrente de fuga CC (uA)", r.ifugaCC);
                 }
-                m.veredito = LCResultado.texto[r.resultado];
+                // Um registro lido do testador traz só os vereditos CA e CC; o CC prevalece, como no ensaio.
+                m.veredito = LCResultado.texto[lgi() ? r.resultado : (r.resultadoCC != 0 ? r.resultadoCC : r.resultadoCA)];
                 e.medidas.Add(m);
             }
             return e;

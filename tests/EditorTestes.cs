@@ -104,6 +104,7 @@ namespace Testes
         [InlineData("HGI7000", "HGI7000F", "configBELDALIX configHGI7000GB configHGI7000LC configHGI7000IR")]
         [InlineData("HP7100", "Padrão", "configBELDALIX")]
         [InlineData("HP7100", "HP7100IR", "configBELDALIX configHGI7000IR")]
+        [InlineData("HP7100", "HP7100CC", "configBELDALIX")]
         [InlineData("GBT7200", "Padrão", "configHGI7000GB")]
         [InlineData("LCT7300", "Padrão", "configHGI7000LC")]
         [InlineData("HG371", "Padrão", "configHG371HP configHG371GB")]

@@ -397,8 +397,8 @@ namespace editor
             string[] DMT2 = { "T2", "Bdm2" };
 
             // -1 marks "no current cell". The restore below runs only for a row greater than zero
-            // that still exists after the refill (Eliminar may have removed it), so -1 and row 0
-            // are left alone.
+            // and column that still exist after the refill (Eliminar may have removed the row, the
+            // three-phase switch the SF columns), so -1 and row 0 are left alone.
             int col = -1, row = -1;
             if (dataGridHGI7000LC.CurrentCell != null)
             {
@@ -450,7 +450,7 @@ namespace editor
 
             dataGridHGI7000LC.ClearSelection();
 
-            if(row > 0 && row < dataGridHGI7000LC.Rows.Count)
+            if(row > 0 && row < dataGridHGI7000LC.Rows.Count && col < dataGridHGI7000LC.ColumnCount)
                 dataGridHGI7000LC.CurrentCell = dataGridHGI7000LC.Rows[row].Cells[col];
             
             if(rowScroll > 0)

@@ -398,7 +398,7 @@ namespace editor
 
             // Single-test equipment: the order box is hidden and the only slot is fixed at "1°".
             // That way the test always runs.
-            if (String.Equals(textBoxEquip.Text, "HP7100") && (String.Equals(textBoxEquipVar.Text, "Padrão")))
+            if (String.Equals(textBoxEquip.Text, "HP7100") && (String.Equals(textBoxEquipVar.Text, "Padrão") || pci_cc_sem_ir))
             {
                 groupBoxOrdem.Visible = false;
                 tabControl1.Controls.Add(tabPageBELDALIX);

@@ -18,6 +18,13 @@ namespace Testes
     /// </summary>
     public class AmbienteControlador : IDisposable
     {
+        /// <summary>Rotina HGI7000 com HP, GB, LC e IR, que o testador simulado aprova.</summary>
+        public const string HGI7000 = "<geral><testador>104</testador><modelo>Bisturi</modelo><referencia>REF-7</referencia><tipoPA>BF</tipoPA></geral>"
+            + "<ensaioHP><ordem>1</ordem><quant>1</quant><medidaHP><observacao>Carcaça</observacao><tempo>10</tempo><tensao>1000</tensao><corrente>10</corrente></medidaHP></ensaioHP>"
+            + "<ensaioGB><ordem>2</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
+            + "<ensaioLC><ordem>3</ordem><quant>1</quant><msgInicio>False</msgInicio><medidaLC><tempo1>10</tempo1><caMax>500</caMax><ccMax>500</ccMax></medidaLC></ensaioLC>"
+            + "<ensaioIR><ordem>4</ordem><quant>1</quant><medidaIR><tempo>10</tempo><tensao>500</tensao><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>";
+
         public readonly string pasta;
         private readonly string pastaAnterior;
         private readonly List<Form1> forms = new List<Form1>();

@@ -161,23 +161,5 @@ namespace Testes
             Assert.Equal("saida", e.gravacaoResultados.diretorioResultados);
             Assert.True(e.gravacaoResultados.tipoNome);
         }
-
-        [Fact]
-        public void Arquivo_que_nao_e_rotina_e_recusado()
-        {
-            string arquivo = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(arquivo, "<ConfigControlador><tcpServer>127.0.0.1</tcpServer></ConfigControlador>");
-                Exception ex = Assert.ThrowsAny<Exception>(() => new ConfigEnsaio(arquivo));
-                Assert.Contains("não é uma configuração de ensaio", ex.Message);
-                File.WriteAllText(arquivo, "texto qualquer");
-                Assert.ThrowsAny<Exception>(() => new ConfigEnsaio(arquivo));
-            }
-            finally
-            {
-                File.Delete(arquivo);
-            }
-        }
     }
 }

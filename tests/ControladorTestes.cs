@@ -14,12 +14,6 @@ namespace Testes
     /// </summary>
     public class ControladorTestes
     {
-        const string HGI7000 = "<geral><testador>104</testador></geral>"
-            + "<ensaioHP><ordem>1</ordem><quant>1</quant><medidaHP><tempo>10</tempo><tensao>1000</tensao><corrente>10</corrente></medidaHP></ensaioHP>"
-            + "<ensaioGB><ordem>2</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
-            + "<ensaioLC><ordem>3</ordem><quant>1</quant><msgInicio>False</msgInicio><medidaLC><tempo1>10</tempo1><caMax>500</caMax><ccMax>500</ccMax></medidaLC></ensaioLC>"
-            + "<ensaioIR><ordem>4</ordem><quant>1</quant><medidaIR><tempo>10</tempo><tensao>500</tensao><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>";
-
         const string HG371TF371 = "<geral><testador>116</testador></geral>"
             + "<ensaioHP><ordem>1</ordem><quant>1</quant><medidaHP><tempo>10</tempo><tensaoMinima>1200</tensaoMinima><tensaoMaxima>1300</tensaoMaxima><corrente>5</corrente></medidaHP></ensaioHP>"
             + "<ensaioGB><ordem>2</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
@@ -53,14 +47,14 @@ namespace Testes
         }
 
         [Fact]
-        public void EnsaioHGI7000ComHPGBLCIRAprova()
+        public void Ensaio_HGI7000_com_HP_GB_LC_IR_aprova()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
                 ensaioCompleto(amb, HGI7000, "APROVADO");
         }
 
         [Fact]
-        public void EnsaioHG371TF371Aprova()
+        public void Ensaio_HG371_TF371_aprova()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -70,7 +64,7 @@ namespace Testes
         }
 
         [Fact]
-        public void EnsaioLGI2000ComIsolacaoBaixaReprova()
+        public void Ensaio_LGI2000_com_isolacao_baixa_reprova()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -89,7 +83,7 @@ namespace Testes
         }
 
         [Fact]
-        public void StopDuranteMedidaCancelaEnsaio()
+        public void Stop_durante_medida_cancela_ensaio()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -112,7 +106,7 @@ namespace Testes
         }
 
         [Fact]
-        public void FecharJanelaDuranteMedidaCancelaEnsaio()
+        public void Fechar_janela_durante_medida_cancela_ensaio()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -129,7 +123,7 @@ namespace Testes
         }
 
         [Fact]
-        public void RetomaEnsaioInterrompidoNoPassoSalvo()
+        public void Retoma_ensaio_interrompido_no_passo_salvo()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -156,7 +150,7 @@ namespace Testes
         }
 
         [Fact]
-        public void InicioRecusadoSemEnsaioOuSemTestador()
+        public void Inicio_recusado_sem_ensaio_ou_sem_testador()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             using (ConfirmaIdentificacao("NAO"))
@@ -179,7 +173,7 @@ namespace Testes
         }
 
         [Fact]
-        public void ConectaPorTCPAoTestadorExe()
+        public void Conecta_por_TCP_ao_Testador_exe()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -201,7 +195,7 @@ namespace Testes
         }
 
         [Fact]
-        public void BotaoStartDoEquipamentoIniciaEnsaio()
+        public void Botao_start_do_equipamento_inicia_ensaio()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -225,7 +219,7 @@ namespace Testes
         }
 
         [Fact]
-        public void ResultadoGravadoNoTestadorViraRelatorioTXT()
+        public void Resultado_gravado_no_testador_vira_relatorio_TXT()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -256,7 +250,7 @@ namespace Testes
         }
 
         [Fact]
-        public void ConfiguracaoDaValidacaoGravadaEmCfgValidaELidaDeVolta()
+        public void Configuracao_da_validacao_gravada_em_cfg_valida_e_lida_de_volta()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             using (FormValidacao formValidacao = new FormValidacao())

@@ -66,7 +66,7 @@ namespace Testes
         }
 
         [Fact]
-        public void InstrucaoOKSegueComAMedida()
+        public void Instrucao_OK_segue_com_a_medida()
         {
             string relatorio = ensaioInstrucao(true);
             Assert.Contains("Realizando Medida1", relatorio);
@@ -74,7 +74,7 @@ namespace Testes
         }
 
         [Fact]
-        public void InstrucaoCanceladaEncerraOEnsaio()
+        public void Instrucao_cancelada_encerra_o_ensaio()
         {
             string relatorio = ensaioInstrucao(false);
             Assert.DoesNotContain("Realizando Medida1", relatorio);
@@ -88,7 +88,7 @@ namespace Testes
         }
 
         [Fact]
-        public void RefazerRepeteAMedidaReprovada()
+        public void Refazer_repete_a_medida_reprovada()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -111,7 +111,7 @@ namespace Testes
         }
 
         [Fact]
-        public void GBAbertoReprovarEContinuarNaoPerguntaDeNovo()
+        public void GB_aberto_reprovar_e_continuar_nao_pergunta_de_novo()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -132,7 +132,7 @@ namespace Testes
         }
 
         [Fact]
-        public void DadosFinaisVaoParaORelatorio()
+        public void Dados_finais_vao_para_o_relatorio()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {

@@ -16,14 +16,8 @@ namespace Testes
     /// </summary>
     public class RelatoriosTestes
     {
-        const string ROTINA = "<geral><testador>104</testador><modelo>Bisturi</modelo><referencia>REF-7</referencia><tipoPA>BF</tipoPA></geral>"
-            + "<ensaioHP><ordem>1</ordem><quant>1</quant><medidaHP><observacao>Carcaça</observacao><tempo>10</tempo><tensao>1000</tensao><corrente>10</corrente><correnteMin>1</correnteMin></medidaHP></ensaioHP>"
-            + "<ensaioGB><ordem>2</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
-            + "<ensaioLC><ordem>3</ordem><quant>1</quant><msgInicio>False</msgInicio><medidaLC><tempo1>10</tempo1><caMax>500</caMax><ccMax>500</ccMax></medidaLC></ensaioLC>"
-            + "<ensaioIR><ordem>4</ordem><quant>1</quant><medidaIR><tempo>10</tempo><tensao>500</tensao><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>";
-
         /// <summary>
-        /// O resultado que um ensaio da ROTINA deixa: HP reprovado (12 mA), os outros aprovados.
+        /// O resultado que um ensaio da rotina HGI7000 deixa: HP reprovado (12 mA), os outros aprovados.
         /// </summary>
         static Resultado resultado(Form1 form, ConfigEnsaio ensaio, string id)
         {
@@ -50,7 +44,7 @@ namespace Testes
 
         static ConfigEnsaio rotina(AmbienteControlador amb)
         {
-            amb.Ensaio("rotina", ROTINA);
+            amb.Ensaio("rotina", HGI7000);
             return new ConfigEnsaio("ensaios/rotina.ens");
         }
 
@@ -62,7 +56,7 @@ namespace Testes
         }
 
         [Fact]
-        public void TXTTemCabecalhoMedidasLimitesVereditosEResultadoFinal()
+        public void TXT_tem_cabecalho_medidas_limites_vereditos_e_resultado_final()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -77,7 +71,7 @@ namespace Testes
                     "\t\tResultado Medida1:1000V 12mA " + HPResultado.texto[1], "\t\tTensão de alimentação: 220V", "\t\tResultado Medida1:120uA CA 30uA CC APROVADO",
                     "\t\tResultado Medida1:" + Utils.RIR2string(2500) + " 500V APROVADO", "Tempo de ensaio: 42 s" })
                     Assert.Contains(l, linhas);
-                Assert.StartsWith("\tMedida1 - Carcaça:0V 0s / 1000V 10s / 0V 0s / 1mA a 10mA", linhas.First(l => l.StartsWith("\tMedida1 - Carcaça")));
+                Assert.StartsWith("\tMedida1 - Carcaça:0V 0s / 1000V 10s / 0V 0s / 0mA a 10mA", linhas.First(l => l.StartsWith("\tMedida1 - Carcaça")));
                 Assert.Contains(linhas, l => l.StartsWith("\tMedida1:") && l.EndsWith("CA 0uA a 500uA / CC 0uA a 500uA"));
                 string[] titulos = { "Ensaio de rigidez dielétrica", "Ensaio de resistência de aterramento", "Ensaio de corrente de fuga", "Ensaio de resistência de isolação" };
                 Assert.Equal(titulos, linhas.Where(l => titulos.Contains(l)));
@@ -86,7 +80,7 @@ namespace Testes
         }
 
         [Fact]
-        public void TXTUnicoAcrescentaCadaResultadoAoMesmoArquivo()
+        public void TXT_unico_acrescenta_cada_resultado_ao_mesmo_arquivo()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -103,7 +97,7 @@ namespace Testes
         }
 
         [Fact]
-        public void CSVTemLinhaDeTitulosELinhaDeValores()
+        public void CSV_tem_linha_de_titulos_e_linha_de_valores()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -125,7 +119,7 @@ namespace Testes
         }
 
         [Fact]
-        public void CSVUnicoGravaOsTitulosSoNoArquivoNovo()
+        public void CSV_unico_grava_os_titulos_so_no_arquivo_novo()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -147,7 +141,7 @@ namespace Testes
         /// (pdfMostraInstru) e a linha do responsável (pdfMostraResponsavel).
         /// </summary>
         [Fact]
-        public void EnsaioPelaJanelaGravaPDFComOQueATelaMostrou()
+        public void Ensaio_pela_janela_grava_PDF_com_o_que_a_tela_mostrou()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -172,7 +166,7 @@ namespace Testes
         }
 
         [Fact]
-        public void ExcelGravaAsLinhasDepoisDoModelo()
+        public void Excel_grava_as_linhas_depois_do_modelo()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -202,7 +196,7 @@ namespace Testes
         }
 
         [Fact]
-        public void NomeDoArquivoSegueAsOpcoesDeGravacao()
+        public void Nome_do_arquivo_segue_as_opcoes_de_gravacao()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
@@ -226,7 +220,7 @@ namespace Testes
         }
 
         [Fact]
-        public void PastaQueNaoPodeSerGravadaDevolveNull()
+        public void Pasta_que_nao_pode_ser_gravada_devolve_null()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {

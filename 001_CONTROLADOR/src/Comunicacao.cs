@@ -768,9 +768,9 @@ namespace CONTROLADOR
                 resultado.resultadoGB.medidas[resultadoIndex].i += (ushort)(pacoteRecebido[3] << 8);
                 resultado.resultadoGB.medidas[resultadoIndex].r = pacoteRecebido[4];
                 resultado.resultadoGB.medidas[resultadoIndex].r += (ushort)(pacoteRecebido[5] << 8);
-                if (ensaio.testador != Testador.T3581 && ensaio.testador != Testador.TR3581)
-                    resultado.resultadoGB.medidas[resultadoIndex].i /= 10.0;
             }
+            if (ensaio.testador != Testador.T3581 && ensaio.testador != Testador.TR3581)
+                resultado.resultadoGB.medidas[resultadoIndex].i /= 10.0;
             return ret;
         }
         public int solicitaRespostaLC(ConfigEnsaio ensaio, Resultado resultado, int resultadoIndex, int maxTentativas)

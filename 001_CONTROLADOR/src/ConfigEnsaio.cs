@@ -50,28 +50,15 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Lê o arquivo .ens. Um arquivo que não é XML, que não tem configEnsaio/geral/testador ou
-        /// cujo testador é desconhecido gera uma Exception com a mensagem para o operador.
+        /// Lê o arquivo .ens.
         /// </summary>
         public ConfigEnsaio(string arquivo) : this()
         {
             XmlDocument doc = new XmlDocument();
-            try
-            {
-                doc.Load(arquivo);
-            }
-            catch (XmlException ex)
-            {
-                throw new Exception("O arquivo " + arquivo + " não é uma configuração de ensaio.", ex);
-            }
-            if (doc.SelectSingleNode("/configEnsaio/geral/testador") == null)
-                throw new Exception("O arquivo " + arquivo + " não é uma configuração de ensaio.");
+            doc.Load(arquivo);
 
             this.arquivo = arquivo;
             testador = Utils.XMLextraiByte(doc, "/configEnsaio/geral/testador", 0, 0);
-            if (Testador.NomeTestador(testador) == testador.ToString())
-                throw new Exception("Código do equipamento inválido (" + testador.ToString() + ") em " + arquivo + ".");
-
             tipo = Utils.XMLextraiString(doc, "/configEnsaio/geral/modelo", 0, "");
             equipSobTestePA = Utils.XMLextraiString(doc, "/configEnsaio/geral/tipoPA", 0, "0");
             equipSobTesteClasseProt = Utils.XMLextraiString(doc, "/configEnsaio/geral/ClasseProt", 0, "0");

@@ -148,7 +148,7 @@ namespace Testes
 
         public void Dispose()
         {
-            // Janelas que o ensaio deixou abertas (por exemplo a instrução aberta depois do stop).
+            // Janelas que um teste deixou abertas.
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1) && !f.InvokeRequired).ToList())
                 form.Close();
             foreach (Form1 form in forms)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using CONTROLADOR;
 using Xunit;
 using static Testes.AmbienteControlador;
@@ -82,26 +83,47 @@ namespace Testes
             form.formInstrucao = null;
         }
 
+        /// <summary>
+        /// PARAR no início da medida (o passo fica sem veredito) e na última consulta (o passo
+        /// termina medido); depois de cada um nenhuma janela do ensaio cancelado fica aberta e o
+        /// ensaio seguinte começa do primeiro passo, esperando a instrução.
+        /// </summary>
         [Fact]
         public void Stop_durante_medida_cancela_ensaio()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
-                amb.Ensaio("rotina", HGI7000);
+                amb.Ensaio("rotina", "<geral><testador>104</testador></geral>"
+                    + "<ensaioHP><ordem>1</ordem><quant>1</quant><medidaHP><inicio>False</inicio><instrucao>Conecte as garras</instrucao><tempo>10</tempo><tensao>1000</tensao><corrente>10</corrente></medidaHP></ensaioHP>"
+                    + "<ensaioGB><ordem>2</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>");
                 Form1 form = amb.AbreForm1();
-                Inicia(form, "rotina", "PARA");
-                Assert.True(Aguarda(() => form.btnStop.Enabled)); // o primeiro passo (HP) medindo
-                form.btnStop.PerformClick();
-                string relatorio = AguardaFim(form);
-                // ExecutaEnsaio ainda abre a instrução do passo interrompido, com a janela desabilitada
-                if (Aguarda(() => form.formInstrucao != null && form.formInstrucao.Visible, 2000))
-                    form.formInstrucao.btnCancelar.PerformClick();
+                Control valorHP = form.painelIndicadorHP.Controls["labelValor"];
+                foreach (bool tardio in new[] { false, true })
+                {
+                    Inicia(form, "rotina", "PARA");
+                    respondeInstrucao(form, true);
+                    // o HP medindo; tardio: depois do valor parcial, durante a espera pela última consulta
+                    Assert.True(Aguarda(() => form.btnStop.Enabled && (!tardio || valorHP.Text != "---")));
+                    form.btnStop.PerformClick();
+                    string relatorio = AguardaFim(form);
 
-                Assert.Contains("Medida interrompida", relatorio);
-                Assert.EndsWith("ENSAIO CANCELADO\n", relatorio);
-                Assert.DoesNotContain("aterramento", relatorio);
-                Assert.Equal(0, form.ensaiosRealizados);
-                Assert.True(form.btnInicia.Enabled && form.comboBoxEnsaios.Enabled && !form.btnStop.Enabled);
+                    Assert.Contains(tardio ? "Resultado Medida1" : "Medida interrompida", relatorio);
+                    Assert.EndsWith("ENSAIO CANCELADO\n", relatorio);
+                    Assert.DoesNotContain("aterramento", relatorio);
+                    Assert.Equal(tardio, form.painelIndicadorHP.Controls["labelResultado"].Text == "APROVADO");
+                    Assert.True(Aguarda(() => !Application.OpenForms.OfType<FormInstrucao>().Any(), 2000));
+                    Assert.Equal(0, form.ensaiosRealizados);
+                    Assert.True(form.Enabled && form.btnInicia.Enabled && form.comboBoxEnsaios.Enabled && !form.btnStop.Enabled);
+                }
+
+                Inicia(form, "rotina", "SEGUE");
+                Assert.True(Aguarda(() => form.formInstrucao != null && form.formInstrucao.Visible));
+                Aguarda(() => false, 500);
+                Assert.DoesNotContain("Realizando Medida1", form.textoSaida.Text);
+                respondeInstrucao(form, true);
+                string segundo = AguardaFim(form);
+                Assert.DoesNotContain("Medida interrompida", segundo);
+                Assert.Contains("Resultado final - APROVADO", segundo);
             }
         }
 

@@ -188,11 +188,27 @@ namespace CONTROLADOR
             btnInicia.Enabled = false;
             comboBoxEnsaios.Enabled = false;
             textoSaida.Clear();
-            tarefa = new Thread(trabalho);
+            Thread esta = null;
+            esta = new Thread(() =>
+            {
+                trabalho();
+                Utils.SynchronizedInvoke(this, () => { if (tarefa == esta) encerraTarefa(); });
+            });
+            tarefa = esta;
             tarefa.Name = "Ensaio";
             tarefa.IsBackground = true;
             tarefa.SetApartmentState(ApartmentState.STA);
             tarefa.Start();
+        }
+
+        /// <summary>
+        /// Fim da tarefa: fecha a instrução que ela deixou aberta e já não espera e limpa os pedidos
+        /// (parar, continuar, cancelar) que ela não consumiu, para o próximo ensaio começar do zero.
+        /// </summary>
+        private void encerraTarefa()
+        {
+            if (formInstrucao != null && !formInstrucao.IsDisposed) formInstrucao.Close();
+            cancelaEnsaio = continuaEnsaio = interrompeEnsaio = false;
         }
 
         private bool executando()

@@ -73,19 +73,22 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Valor final da medida, com o texto e a cor do seu resultado.
+        /// Valor final da medida, com o texto e a cor do seu resultado, ou sem veredito quando a medida
+        /// terminou sem resultado.
         /// </summary>
         public void finalizaMedida(Resultado resultado, int medida)
         {
             string valor = textoValor(resultado, medida);
             int codigo = codigoResultado(resultado, medida);
-            string texto = textoResultado(codigo);
+            // Sem a resposta com o resultado (medida interrompida, erro ou sem resposta) o código 0 não aprova.
+            bool semResultado = codigo == 0 && ((Form1)FindForm()).comunicacao.pacoteRecebido[1] != (byte)'r';
+            string texto = semResultado ? "SEM RESULTADO" : textoResultado(codigo);
             Utils.SynchronizedInvoke(this, () =>
             {
                 labelMedida.Text = "Medida " + (medida + 1).ToString();
                 labelValor.Text = valor;
                 labelResultado.Text = texto;
-                labelResultado.BackColor = (codigo == 0) ? Color.LightGreen : Color.LightCoral;
+                labelResultado.BackColor = semResultado ? SystemColors.Control : (codigo == 0) ? Color.LightGreen : Color.LightCoral;
             });
         }
 

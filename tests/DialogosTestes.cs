@@ -150,5 +150,36 @@ namespace Testes
                 }
             }
         }
+
+        /// <summary>
+        /// Com os dados finais abertos, o arquivo parcial diz que a ordem 4 terminou: retomado
+        /// (como depois de um controlador fechado à força), o ensaio vai direto ao veredito, aos
+        /// dados finais e ao relatório.
+        /// </summary>
+        [Fact]
+        public void Retoma_depois_do_ultimo_passo_da_ordem_vai_ao_veredito()
+        {
+            using (AmbienteControlador amb = new AmbienteControlador())
+            {
+                amb.Configura(c => c.dadosDigitadosFinal.campos = new List<CampoDigitado> { new CampoDigitado { nome = "Lacre", habilitado = true } });
+                amb.Ensaio("rotina", "<geral><testador>104</testador></geral>" + string.Format(HP, "").Replace("<ordem>1</ordem>", "<ordem>4</ordem>"));
+                Form1 form = amb.AbreForm1();
+                string parcial = "resultados/parciais/ID5.parcial";
+                List<FormFinal> finais = new List<FormFinal>();
+                using (Responde(finais, f => f.btnOK, f => { if (finais.Count == 1) File.Copy(parcial, "copia.parcial"); }))
+                {
+                    Inicia(form, "rotina", "ID5");
+                    AguardaFim(form);
+                    File.Move("copia.parcial", parcial);
+                    form.retomaEnsaio(parcial);
+                    string relatorio = AguardaFim(form);
+
+                    Assert.Equal(2, finais.Count);
+                    Assert.DoesNotContain("Realizando", relatorio);
+                    Assert.Contains("Resultado final - APROVADO", relatorio);
+                    Assert.False(File.Exists(parcial));
+                }
+            }
+        }
     }
 }

@@ -385,13 +385,13 @@ namespace CONTROLADOR
                 tipoEnsaio = "rigidez dielétrica";
 
             // Resume path. parcialMedidasFinalizadas is the index of the next measurement still to
-            // do, so it has to be lower than num_medidas for the indexing below to hold. Clearing
-            // inicio makes the operator confirm before the equipment is driven again.
+            // do; after the last one of the test there is none, and the test only works out its
+            // result. Clearing inicio makes the operator confirm before the equipment is driven again.
             if (parcialRetomando)
             { //Ensaio Parcial, mantém a medida em que parou, para retomar com a próxima
                 contaMedida = parcialMedidasFinalizadas;
                 parcialRetomando = false;
-                ensaio.configHP.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
+                if (contaMedida < ensaio.configHP.num_medidas) ensaio.configHP.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
             }
             else
             {
@@ -662,13 +662,13 @@ namespace CONTROLADOR
             else
                 tipoEnsaio = "resistência de aterramento";
 
-            // Resume path, same rules as in the HP test: the saved index must exist, and the
-            // operator has to confirm before the first measurement.
+            // Resume path, same rules as in the HP test: the operator has to confirm before the
+            // first measurement.
             if (parcialRetomando)
             { //Ensaio Parcial, mantém a medida em que parou, para retomar com a próxima
                 contaMedida = parcialMedidasFinalizadas;
                 parcialRetomando = false;
-                ensaio.configGB.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
+                if (contaMedida < ensaio.configGB.num_medidas) ensaio.configGB.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
             }
             else
             {
@@ -923,7 +923,7 @@ namespace CONTROLADOR
             { //Ensaio Parcial, mantém a medida em que parou, para retomar com a próxima
                 contaMedida = parcialMedidasFinalizadas;
                 parcialRetomando = false;
-                ensaio.configIR.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
+                if (contaMedida < ensaio.configIR.num_medidas) ensaio.configIR.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
             }
             else
             {
@@ -1140,7 +1140,7 @@ namespace CONTROLADOR
             { //Ensaio Parcial, mantém a medida em que parou, para retomar com a próxima
                 contaMedida = parcialMedidasFinalizadas;
                 parcialRetomando = false;
-                ensaio.configLC.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
+                if (contaMedida < ensaio.configLC.num_medidas) ensaio.configLC.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
             }
             else
             {
@@ -1600,7 +1600,7 @@ namespace CONTROLADOR
             { //Ensaio Parcial, mantém a medida em que parou, para retomar com a próxima
                 contaMedida = parcialMedidasFinalizadas;
                 parcialRetomando = false;
-                ensaio.configTF.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
+                if (contaMedida < ensaio.configTF.num_medidas) ensaio.configTF.medidas[contaMedida].inicio = false; //pois nao é inicio da configuração e sim de uma retomada
             }
             else
             {

@@ -245,10 +245,13 @@ namespace Testes
         {
             using (AmbienteControlador amb = new AmbienteControlador())
             {
-                // Registro HGI7000 (firmware 1.37): um passo de HP, id SERIE-42, 1500 V e 1,234 mA.
+                // Registro HGI7000 (firmware 1.37): um passo de HP, id SERIE-42, 1500 V e 1,234 mA, e
+                // um de LC com 220 V nas três fases.
                 byte[] registro = new byte[8 * 59];
-                registro[2] = 1;
+                registro[2] = registro[3] = 1;
                 registro[6] = 1;
+                registro[7] = 2;
+                new byte[] { 0xDC, 0, 0xDC, 0, 0xDC, 0 }.CopyTo(registro, 10);
                 registro[16] = 1;
                 new byte[] { 15, 3, 24, 10, 30, 0 }.CopyTo(registro, 17);
                 "REF00001SERIE-42            ".Select(c => (byte)c).ToArray().CopyTo(registro, 23);
@@ -268,6 +271,8 @@ namespace Testes
                 Assert.Contains("SERIE-42", txt);
                 Assert.Contains("15/03/2024", txt);
                 Assert.Contains("1500", txt);
+                Assert.Contains("Tensão de alimentação: 220V 220V 220V", txt);
+                Assert.DoesNotContain("Configurações", txt); // sem ensaio escolhido, só o que o registro tem
             }
         }
 

@@ -227,11 +227,12 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// A configuração da medida i vale para o resultado somente se ele veio deste ensaio.
+        /// A configuração da medida i vale para o resultado somente se ele veio deste ensaio (um
+        /// registro da memória do testador não vem de nenhum).
         /// </summary>
         private bool temConfig(int i, int numMedidas)
         {
-            return resultado.arquivoEnsaio == ensaio.arquivo && i < numMedidas;
+            return resultado.arquivoEnsaio != "" && resultado.arquivoEnsaio == ensaio.arquivo && i < numMedidas;
         }
 
         private bool lgi()
@@ -337,7 +338,7 @@ namespace CONTROLADOR
             ResultadoLC rlc = resultado.resultadoLC;
             if (!lgi())
             {
-                bool comConfig = temConfig(0, 1);
+                bool comConfig = temConfig(0, ensaio.configLC.num_medidas);
                 if (comConfig) e.linhasIniciais.Add("\tConfigurações:  Vmin=" + ensaio.configLC.valimMin + "V Vmax=" + ensaio.configLC.valimMax + "V");
                 bool trif = comConfig ? ensaio.configLC.temModTrif : (rlc.vAlimF2 != 0 || rlc.vAlimF3 != 0);
                 e.linhasIniciais.Add("\t\tTensão de alimentação: " + rlc.vAlim + "V" + (trif ? " " + rlc.vAlimF2 + "V " + rlc.vAlimF3 + "V" : ""));

@@ -234,6 +234,15 @@ namespace Testes
                 Assert.Null(new ResultadoCSV(form, ensaio, r).gravaResultadoCSV(true, Path.Combine(amb.pasta, "arquivo", "todos.csv")));
                 Assert.Null(new ResultadoPDF(form, ensaio, r).gravaResultadoPDF());
                 Assert.Null(new ResultadoExcel(ensaio, r).gravaResultado());
+
+                // o arquivo que não pode ser gravado: uma pasta com o nome dele
+                ensaio.gravacaoResultados.diretorioResultados = "";
+                foreach (string extensao in new[] { ".txt", ".csv", ".pdf", ".xlsx" })
+                    Directory.CreateDirectory(Path.Combine("resultados", "PECA-1" + extensao));
+                Assert.Null(new ResultadoTXT(form, ensaio, r).gravaResultadoTXT(true, Path.Combine("resultados", "PECA-1.txt")));
+                Assert.Null(new ResultadoCSV(form, ensaio, r).gravaResultadoCSV(false, ""));
+                Assert.Null(new ResultadoPDF(form, ensaio, r).gravaResultadoPDF());
+                Assert.Null(new ResultadoExcel(ensaio, r).gravaResultado());
             }
         }
     }

@@ -509,6 +509,23 @@ namespace CONTROLADOR
             return pastaGravavel(arquivoResultados) ? arquivoResultados : null;
         }
 
+        /// <summary>
+        /// Grava o arquivo com escreve. Devolve o arquivo, ou null quando ele não pode ser gravado
+        /// (aberto por outro programa, somente leitura, disco cheio).
+        /// </summary>
+        protected static string grava(string arquivo, Action escreve)
+        {
+            try
+            {
+                escreve();
+                return arquivo;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                return null;
+            }
+        }
+
         private static bool pastaGravavel(string arquivo)
         {
             string pasta = Path.GetDirectoryName(arquivo);

@@ -18,7 +18,7 @@ namespace CONTROLADOR
         /// <summary>
         /// Grava um arquivo por resultado ou, com unico, acrescenta a linha deste resultado a
         /// arquivoResultados (com a linha de títulos só quando o arquivo é novo). Devolve o arquivo
-        /// gravado, ou null quando a pasta não pode ser gravada.
+        /// gravado, ou null quando a pasta ou o arquivo não pode ser gravado.
         /// </summary>
         public string gravaResultadoCSV(bool unico, string arquivoResultados)
         {
@@ -30,11 +30,13 @@ namespace CONTROLADOR
             string texto = linhaCSV(valores);
             if (!unico || !File.Exists(arquivo) || new FileInfo(arquivo).Length == 0)
                 texto = linhaCSV(titulos.ConvertAll(t => (object)t)) + texto;
-            if (unico)
-                File.AppendAllText(arquivo, texto, Encoding.UTF8);
-            else
-                File.WriteAllText(arquivo, texto, Encoding.UTF8);
-            return arquivo;
+            return grava(arquivo, () =>
+            {
+                if (unico)
+                    File.AppendAllText(arquivo, texto, Encoding.UTF8);
+                else
+                    File.WriteAllText(arquivo, texto, Encoding.UTF8);
+            });
         }
 
         /// <summary>

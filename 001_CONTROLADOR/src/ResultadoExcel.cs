@@ -17,7 +17,7 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Devolve o arquivo gravado, ou null quando a pasta não pode ser gravada.
+        /// Devolve o arquivo gravado, ou null quando a pasta ou o arquivo não pode ser gravado.
         /// </summary>
         public string gravaResultado()
         {
@@ -29,21 +29,23 @@ namespace CONTROLADOR
 
             string modelo = ensaio.gravacaoResultados.arquivoModeloExcel;
             bool comModelo = !String.IsNullOrWhiteSpace(modelo) && File.Exists(modelo);
-            if (comModelo) File.Copy(modelo, arquivo, true);
-            using (XLWorkbook livro = comModelo ? new XLWorkbook(arquivo) : new XLWorkbook())
+            return grava(arquivo, () =>
             {
-                IXLWorksheet planilha = comModelo ? livro.Worksheet(1) : livro.AddWorksheet("Relatório");
-                IXLRow ultima = planilha.LastRowUsed();
-                int linha = (ultima == null) ? 1 : ultima.RowNumber() + 1;
-                for (int c = 0; c < titulos.Count; c++)
+                if (comModelo) File.Copy(modelo, arquivo, true);
+                using (XLWorkbook livro = comModelo ? new XLWorkbook(arquivo) : new XLWorkbook())
                 {
-                    planilha.Cell(linha, c + 1).Value = titulos[c];
-                    planilha.Cell(linha + 1, c + 1).Value = (valores[c] is string texto) ? (XLCellValue)texto : Convert.ToDouble(valores[c]);
+                    IXLWorksheet planilha = comModelo ? livro.Worksheet(1) : livro.AddWorksheet("Relatório");
+                    IXLRow ultima = planilha.LastRowUsed();
+                    int linha = (ultima == null) ? 1 : ultima.RowNumber() + 1;
+                    for (int c = 0; c < titulos.Count; c++)
+                    {
+                        planilha.Cell(linha, c + 1).Value = titulos[c];
+                        planilha.Cell(linha + 1, c + 1).Value = (valores[c] is string texto) ? (XLCellValue)texto : Convert.ToDouble(valores[c]);
+                    }
+                    planilha.Row(linha).Style.Font.Bold = true;
+                    if (comModelo) livro.Save(); else livro.SaveAs(arquivo);
                 }
-                planilha.Row(linha).Style.Font.Bold = true;
-                if (comModelo) livro.Save(); else livro.SaveAs(arquivo);
-            }
-            return arquivo;
+            });
         }
     }
 }

@@ -22,7 +22,7 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Devolve o arquivo gravado, ou null quando a pasta não pode ser gravada.
+        /// Devolve o arquivo gravado, ou null quando a pasta ou o arquivo não pode ser gravado.
         /// </summary>
         public string gravaResultadoPDF()
         {
@@ -62,8 +62,7 @@ namespace CONTROLADOR
                 }
             }
             gfx.Dispose();
-            documento.Save(arquivo);
-            return arquivo;
+            return grava(arquivo, () => documento.Save(arquivo));
         }
 
         /// <summary>

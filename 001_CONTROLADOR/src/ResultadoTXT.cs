@@ -16,18 +16,20 @@ namespace CONTROLADOR
 
         /// <summary>
         /// Grava um arquivo por resultado ou, com unico, acrescenta o relatório ao fim de
-        /// arquivoResultados. Devolve o arquivo gravado, ou null quando a pasta não pode ser gravada.
+        /// arquivoResultados. Devolve o arquivo gravado, ou null quando a pasta ou o arquivo não pode ser gravado.
         /// </summary>
         public string gravaResultadoTXT(bool unico, string arquivoResultados)
         {
             string arquivo = unico ? arquivoUnico(arquivoResultados, ".txt") : arquivoResultado(".txt");
             if (arquivo == null) return null;
             string texto = String.Join("\r\n", linhasTexto(true, false)) + "\r\n";
-            if (unico)
-                File.AppendAllText(arquivo, texto + "\r\n", Encoding.UTF8); //linha em branco entre os relatórios
-            else
-                File.WriteAllText(arquivo, texto, Encoding.UTF8);
-            return arquivo;
+            return grava(arquivo, () =>
+            {
+                if (unico)
+                    File.AppendAllText(arquivo, texto + "\r\n", Encoding.UTF8); //linha em branco entre os relatórios
+                else
+                    File.WriteAllText(arquivo, texto, Encoding.UTF8);
+            });
         }
     }
 }

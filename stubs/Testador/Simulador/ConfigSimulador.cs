@@ -14,7 +14,7 @@
 //   TESTADOR_ALIMENTACAO  supply voltage, V                                                           default 220
 //   TESTADOR_CARGA        load current of the device under test, A                                    default 1
 //   TESTADOR_FP           power factor of the device under test                                       default 0.9
-//   TESTADOR_DESBLOQUEIO  polls an HP or GB step answers 'y' (waiting for the unlock)                 default 0
+//   TESTADOR_DESBLOQUEIO  polls an HP, GB, IR or LC step answers 'y' (waiting for the unlock)         default 0
 //   TESTADOR_GB_ABERTO    1 = open bond: a GB step ends with error 0 ("Cabos desconectados")          default 0
 //   TESTADOR_SEM_USB      1 = no USB device attached (USB.USBLib only)                                default 0
 // Numbers use the invariant culture (a dot as decimal separator).

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -152,15 +153,38 @@ namespace Testes
                 amb.Ensaio("rotina", "<geral><testador>104</testador></geral>"
                     + "<ensaioGB><ordem>1</ordem><quant>1</quant><medidaGB><tempo>10</tempo><corrente>10</corrente><rMax>100</rMax></medidaGB></ensaioGB>"
                     + "<ensaioIR><ordem>2</ordem><quant>1</quant><medidaIR><inicio>False</inicio><tempo>10</tempo><tensao>500</tensao><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>");
+                Process testador = amb.IniciaTestadorTCP();
+                amb.Configura(c => c.tcpHabilitada = true);
                 Form1 form = amb.AbreForm1();
+                Assert.True(Aguarda(() => form.testadorModelo != 0));
                 Inicia(form, "rotina", "RETOMA");
                 respondeInstrucao(form, false); // o ensaio para antes do IR
                 Assert.EndsWith("ENSAIO CANCELADO\n", AguardaFim(form));
                 string parcial = "resultados/parciais/RETOMA.parcial";
                 Assert.True(File.Exists(parcial));
+                form.Close();
+                testador.Kill();
+                testador.WaitForExit();
 
-                form.retomaEnsaio(parcial);
+                // O controlador aberto de novo, antes do testador, oferece a retomada quando o testador
+                // conecta pela rede.
+                bool? conectadoNaOferta = null;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    Form pergunta = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Retomar ensaio");
+                    if (pergunta == null) return;
+                    timer.Stop();
+                    Form1 novo = Application.OpenForms.OfType<Form1>().Last();
+                    conectadoNaOferta = novo.comunicacao.dispositivoDisponivel() && novo.testadorModelo != 0;
+                    pergunta.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                };
+                timer.Start();
+                form = amb.AbreForm1();
+                amb.IniciaTestadorTCP();
                 respondeInstrucao(form, true);
+                timer.Dispose();
+                Assert.True(conectadoNaOferta);
                 string relatorio = AguardaFim(form);
 
                 Assert.DoesNotContain("aterramento", relatorio);

@@ -78,9 +78,30 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Oferece retomar cada ensaio interrompido que deixou o seu arquivo parcial.
+        /// Pela rede a conexão segue em segundo plano: a retomada é oferecida quando o testador estiver
+        /// conectado e identificado, como pela USB, se nenhum ensaio começou antes.
         /// </summary>
         private void Form1_Shown(object sender, EventArgs e)
+        {
+            if (!config.tcpHabilitada)
+            {
+                ofereceRetomada();
+                return;
+            }
+            System.Windows.Forms.Timer espera = new System.Windows.Forms.Timer { Interval = 200 };
+            espera.Tick += (s, a) =>
+            {
+                if (!comunicacao.dispositivoDisponivel() || testadorModelo == 0) return;
+                espera.Dispose();
+                if (!executando()) ofereceRetomada();
+            };
+            espera.Start();
+        }
+
+        /// <summary>
+        /// Oferece retomar cada ensaio interrompido que deixou o seu arquivo parcial.
+        /// </summary>
+        private void ofereceRetomada()
         {
             if (!Directory.Exists("resultados/parciais")) return;
             foreach (string arquivo in Directory.GetFiles("resultados/parciais", "*.parcial"))

@@ -11,15 +11,6 @@ namespace Testes
     /// </summary>
     public class EditorAssistentesTestes
     {
-        static Form1 editorCom(string equip, string variacao)
-        {
-            Form1 form1 = new Form1();
-            form1.textBoxEquip.Text = equip;
-            form1.textBoxEquipVar.Text = variacao;
-            form1.defineLayout();
-            return form1;
-        }
-
         /// <summary>The control named nome in f, or null when f has none.</summary>
         static T controle<T>(Form f, string nome) where T : Control
         {
@@ -45,7 +36,7 @@ namespace Testes
         [Fact]
         public void AssistenteLGI2000_aplica_posicoes_e_fecha_lacunas()
         {
-            Form1 form1 = editorCom("LGI2000", "Padrão");
+            Form1 form1 = EditorTestes.editorCom("LGI2000", "Padrão");
             // GB 2°, LC 1°, IR not run, TF 4°: TF closes up to 3°.
             confirma(form1, new FormLGI2000Assistente(form1), 2, 1, 0, 4);
             Assert.Equal(new[] { 2, 1, 0, 3 }, ordens(form1));
@@ -55,7 +46,7 @@ namespace Testes
         [Fact]
         public void AssistenteHGI7000_troca_posicoes_pelos_handlers_dos_combos()
         {
-            Form1 form1 = editorCom("HGI7000", "HGI7000F");
+            Form1 form1 = EditorTestes.editorCom("HGI7000", "HGI7000F");
             form1.comboBoxOrdem1.SelectedIndex = 1;
             form1.comboBoxOrdem2.SelectedIndex = 2;
             form1.comboBoxOrdem3.SelectedIndex = 3;
@@ -68,7 +59,7 @@ namespace Testes
         [Fact]
         public void AssistenteHG371_com_TF_aplica_posicoes()
         {
-            Form1 form1 = editorCom("HG371+TF371", "Padrão");
+            Form1 form1 = EditorTestes.editorCom("HG371+TF371", "Padrão");
             FormHG371Assistente assistente = new FormHG371Assistente(form1);
             Assert.Null(controle<ComboBox>(assistente, "comboBoxOrdem4"));
             confirma(form1, assistente, 0, 2, 1);
@@ -77,7 +68,7 @@ namespace Testes
 
         static Form1 editorComQuatroLC()
         {
-            Form1 form1 = editorCom("HGI7000", "Padrão");
+            Form1 form1 = EditorTestes.editorCom("HGI7000", "Padrão");
             for (int t = 1; t <= 4; t++)
             {
                 ConfigMedidaHGI7000LC m = new ConfigMedidaHGI7000LC();

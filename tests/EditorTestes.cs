@@ -17,7 +17,7 @@ namespace Testes
     /// </summary>
     public class EditorTestes
     {
-        static Form1 editorCom(string equip, string variacao)
+        internal static Form1 editorCom(string equip, string variacao)
         {
             Form1 form1 = new Form1();
             form1.textBoxEquip.Text = equip;

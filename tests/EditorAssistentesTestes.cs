@@ -98,21 +98,23 @@ namespace Testes
             Assert.True(form1.controlModificado);
         }
 
-        class ClonaSemAviso : FormClonaMedidaLC
-        {
-            public int avisos;
-            public ClonaSemAviso(Form1 form1) : base(form1) { }
-            protected override void avisa(string mensagem) { avisos++; }
-        }
-
         [Fact]
         public void ClonaGrupoLC_recusa_intervalo_invertido_ou_fora_da_lista()
         {
             Form1 form1 = editorComQuatroLC();
-            ClonaSemAviso f = new ClonaSemAviso(form1);
+            FormClonaMedidaLC f = new FormClonaMedidaLC(form1);
+            // Each refusal shows a modal warning; a timer closes it and counts it.
+            int avisos = 0;
+            Timer timer = new Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToArray()) { avisos++; m.Close(); }
+            };
+            timer.Start();
             clonaGrupo(f, 3, 2);
             clonaGrupo(f, 4, 5);
-            Assert.Equal(2, f.avisos);
+            timer.Dispose();
+            Assert.Equal(2, avisos);
             Assert.Equal(new[] { 1, 2, 3, 4 }, form1.ensaio.configHGI7000LC.medidas.Select(m => m.tempo1));
             Assert.False(form1.controlModificado);
             f.Close();

@@ -37,8 +37,8 @@ namespace editor
             int ultima = (int)numericUpDownUltima.Value - 1;
             if (primeira > ultima || ultima >= medidas.Count)
             {
-                avisa("A primeira medida deve vir antes da última ou ser a mesma, e ambas devem existir (1 a " +
-                    medidas.Count + ").");
+                MessageBox.Show("A primeira medida deve vir antes da última ou ser a mesma, e ambas devem existir (1 a " +
+                    medidas.Count + ").", "Clonar grupo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             // The clone of step i goes to ultima + 1 + (i - primeira), after the group, so the
@@ -52,14 +52,6 @@ namespace editor
             form1.atualizaDataGridHGI7000LC();
             form1.controlModificado = true;
             Close();
-        }
-
-        /// <summary>
-        /// Tells the user why the range was refused; the form stays open to correct it.
-        /// </summary>
-        protected virtual void avisa(string mensagem)
-        {
-            MessageBox.Show(mensagem, "Clonar grupo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void buttonCancelar_Click(object sender, EventArgs e)

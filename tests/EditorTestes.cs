@@ -174,13 +174,19 @@ namespace Testes
 
             Form1 aberto = new Form1();
             executa(aberto, "carregarArquivoXML", arquivo);
-            File.Delete(arquivo);
             ConfigMedidaHGI7000IR lida = aberto.ensaio.configHGI7000IR.medidas.Single();
             Assert.False(lida.inicio);
             Assert.Equal("Ligue o cabo", lida.instrucao);
             Assert.Equal("/tmp/cabo.png", lida.imagem);
             Assert.Equal("Obs", lida.observacao);
             Assert.Equal(new byte[] { 0, 1, 0, 0, 0, 0, 9, 255 }, lida.scanner);
+
+            // Saved again with IR not run and opened over the routine on screen: its step is gone.
+            form1.comboBoxOrdem2.SelectedIndex = 0;
+            executa(form1, "salvaEnsaioXML", arquivo);
+            executa(aberto, "carregarArquivoXML", arquivo);
+            File.Delete(arquivo);
+            Assert.Empty(aberto.ensaio.configHGI7000IR.medidas);
             form1.Dispose();
             aberto.Dispose();
         }

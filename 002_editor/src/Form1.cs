@@ -241,6 +241,7 @@ namespace editor
                 }
 
                 //carregar e mostrar configurações de medidas
+                ensaio = new Ensaio();
                 if (eq == 104)
                 {
                     // In each branch the tables are read from the file first and the grids

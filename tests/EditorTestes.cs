@@ -187,6 +187,18 @@ namespace Testes
             executa(aberto, "carregarArquivoXML", arquivo);
             File.Delete(arquivo);
             Assert.Empty(aberto.ensaio.configHGI7000IR.medidas);
+
+            // Arquivo > Novo and OK: the new routine has no file name, so Sim at exit asks for one.
+            Timer timer = new Timer { Interval = 500 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (FormSelecEquip f in Application.OpenForms.OfType<FormSelecEquip>().ToArray())
+                    ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
+            };
+            timer.Start();
+            typeof(Form1).GetMethod("novoToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aberto, new object[] { null, null });
+            timer.Dispose();
+            Assert.Null(aberto.nomeArquivoEditado);
             form1.Dispose();
             aberto.Dispose();
         }

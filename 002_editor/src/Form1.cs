@@ -8,7 +8,7 @@ namespace editor
         /// Set only at the end of a successful load. A failed load leaves it pointing at the last
         /// file that loaded.
         /// </summary>
-        private string nomeArquivoEditado;
+        public string nomeArquivoEditado;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem arquivoToolStripMenuItem;

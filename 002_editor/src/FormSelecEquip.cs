@@ -40,6 +40,7 @@ namespace editor
         private void button1_Click(object sender, EventArgs e)
         {
             form1.ensaio = new Ensaio();
+            form1.nomeArquivoEditado = null;
             form1.Controls.Clear();
             form1.iniciaForm1();
             form1.textBoxEquip.Text = comboBox1.Text;

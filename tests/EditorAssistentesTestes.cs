@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using editor;
 using Xunit;
@@ -6,8 +8,9 @@ using Xunit;
 namespace Testes
 {
     /// <summary>
-    /// The editor's configuration assistants and "Clonar grupo", on a Form1 laid out for the model
-    /// by its own defineLayout. The forms are shown modeless so their buttons can be pressed.
+    /// The editor's configuration assistants, "Clonar grupo" and "Clonar medida", on a Form1 laid
+    /// out for the model by its own defineLayout. The forms are shown modeless so their buttons
+    /// can be pressed.
     /// </summary>
     public class EditorAssistentesTestes
     {
@@ -118,6 +121,15 @@ namespace Testes
             Assert.Equal(new[] { 1, 2, 3, 4 }, form1.ensaio.configHGI7000LC.medidas.Select(m => m.tempo1));
             Assert.False(form1.controlModificado);
             f.Close();
+        }
+
+        [Fact]
+        public void Clonar_medida_em_aba_sem_medidas_nao_faz_nada()
+        {
+            // A new LGI2000 routine's GB, LC, IR and TF buttons, and the HGI7000/LCT7300 LC one.
+            Form1 form1 = EditorTestes.editorCom("LGI2000", "Padrão");
+            foreach (string botao in new[] { "buttonClonarMedidaLGIGB", "buttonClonarMedidaLGILC", "buttonClonarMedidaLGIIR", "buttonClonarMedidaLGITF", "buttonClonarMedida" })
+                typeof(Form1).GetMethod(botao + "_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form1, new object[] { null, EventArgs.Empty });
         }
     }
 }

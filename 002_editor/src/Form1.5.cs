@@ -641,6 +641,8 @@ namespace editor
         /// </summary>
         private void buttonClonarMedida_Click(object sender, EventArgs e)
         {
+            if (dataGridHGI7000LC.CurrentCell == null)
+                return;
             DialogResult dialogResult = MessageBox.Show("Clonar a medida " + (dataGridHGI7000LC.CurrentCell.RowIndex + 1).ToString() +
                 " colocando-a a posição " + (dataGridHGI7000LC.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?",
                 MessageBoxButtons.YesNo);
@@ -669,6 +671,8 @@ namespace editor
         /// </summary>
         private void buttonClonarMedidaLGILC_Click(object sender, EventArgs e)
         {
+            if (dataGridLC.CurrentCell == null)
+                return;
             DialogResult dialogResult = MessageBox.Show("Clonar a medida " + (dataGridLC.CurrentCell.RowIndex + 1).ToString() +
                 " colocando-a a posição " + (dataGridLC.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?",
                 MessageBoxButtons.YesNo);
@@ -686,6 +690,8 @@ namespace editor
         /// </summary>
         private void buttonClonarMedidaLGIIR_Click(object sender, EventArgs e)
         {
+            if (dataGridIR.CurrentCell == null)
+                return;
             DialogResult dialogResult = MessageBox.Show("Clonar a medida " + (dataGridIR.CurrentCell.RowIndex + 1).ToString() +
                 " colocando-a a posição " + (dataGridIR.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?",
                 MessageBoxButtons.YesNo);
@@ -703,6 +709,8 @@ namespace editor
         /// </summary>
         private void buttonClonarMedidaLGITF_Click(object sender, EventArgs e)
         {
+            if (dataGridTF.CurrentCell == null)
+                return;
             DialogResult dialogResult = MessageBox.Show("Clonar a medida " + (dataGridTF.CurrentCell.RowIndex + 1).ToString() +
                 " colocando-a a posição " + (dataGridTF.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?",
                 MessageBoxButtons.YesNo);
@@ -720,6 +728,8 @@ namespace editor
         /// </summary>
         private void buttonClonarMedidaLGIGB_Click(object sender, EventArgs e)
         {
+            if (dataGridGB.CurrentCell == null)
+                return;
             DialogResult dialogResult = MessageBox.Show("Clonar a medida " + (dataGridGB.CurrentCell.RowIndex + 1).ToString() +
                 " colocando-a a posição " + (dataGridGB.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?",
                 MessageBoxButtons.YesNo);

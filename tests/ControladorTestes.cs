@@ -29,9 +29,10 @@ namespace Testes
             + "<ensaioIR><ordem>4</ordem><quant>1</quant><medidaIR><tempo>10</tempo><r_min>1000</r_min><r_max>6000000</r_max></medidaIR></ensaioIR>";
 
         /// <summary>
-        /// Um ensaio completo pela janela: confere o veredito, os contadores e o relatório gravado.
+        /// Um ensaio completo pela janela: confere o veredito, os contadores e o relatório gravado,
+        /// que devolve.
         /// </summary>
-        static void ensaioCompleto(AmbienteControlador amb, string ensaio, string veredito)
+        static string ensaioCompleto(AmbienteControlador amb, string ensaio, string veredito)
         {
             amb.Ensaio("rotina", ensaio);
             Form1 form = amb.AbreForm1();
@@ -46,13 +47,19 @@ namespace Testes
             string linha = form.textoSaida.Lines.First(l => l.StartsWith("Resultados gravados em: "));
             Assert.Contains("ID-" + veredito, File.ReadAllText(linha.Substring(24)));
             Assert.True(form.btnInicia.Enabled);
+            return relatorio;
         }
 
         [Fact]
         public void Ensaio_HGI7000_com_HP_GB_LC_IR_aprova()
         {
             using (AmbienteControlador amb = new AmbienteControlador())
-                ensaioCompleto(amb, HGI7000, "APROVADO");
+            {
+                // Cada passo começa aguardando o desbloqueio; a isolação, última, é medida depois dele.
+                amb.Testador("DESBLOQUEIO", 2);
+                string relatorio = ensaioCompleto(amb, HGI7000, "APROVADO");
+                Assert.Contains("Resultado Medida1", relatorio.Substring(relatorio.IndexOf("isolação - Iniciando")));
+            }
         }
 
         [Fact]
@@ -297,6 +304,19 @@ namespace Testes
                 Assert.Contains("1500", txt);
                 Assert.Contains("Tensão de alimentação: 220V 220V 220V", txt);
                 Assert.DoesNotContain("Configurações", txt); // sem ensaio escolhido, só o que o registro tem
+
+                // LGI2000 com firmware 1.03 (103): as partes do registro vêm com 60 bytes.
+                byte[] lgi = File.ReadAllLines(Path.Combine(Raiz, "stubs", "Testador", "memoria", "LGI2000.mem"))
+                    .SelectMany(l => l.Split('#')[0].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Select(b => Convert.ToByte(b, 16)).ToArray();
+                File.WriteAllText("memoria.txt", string.Join(" ", lgi.Concat(new byte[8]).Select(b => b.ToString("X2"))));
+                amb.Testador("CODIGO", 105);
+                amb.Testador("FIRMWARE", 103);
+                form = amb.AbreForm1();
+                form.comboBoxResultados.SelectedIndex = 0;
+                linha = form.textoSaida.Lines.First(l => l.Contains(" gravado em: "));
+                txt = File.ReadAllText(linha.Substring(linha.IndexOf(" gravado em: ") + 13));
+                Assert.Contains("EQ-00077", txt);
+                Assert.Contains("20/04/2024", txt);
             }
         }
 
@@ -324,6 +344,14 @@ namespace Testes
                     Assert.Equal("auditoria", Validacao.bd);
                     Assert.Equal("admin", Validacao.adm);
                     Assert.Equal(new[] { "ana", "rui" }, Validacao.configuradores);
+
+                    // Sem SQL Server aqui o relatório falha (a mensagem de erro é fechada) e não deixa o arquivo aberto.
+                    Timer timer = new Timer { Interval = 200 };
+                    timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.Close(); };
+                    timer.Start();
+                    Validacao.geraRelatorio();
+                    timer.Dispose();
+                    File.Open("relatorio_validacao.csv", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
                 }
                 finally
                 {

@@ -768,9 +768,9 @@ namespace CONTROLADOR
                 resultado.resultadoGB.medidas[resultadoIndex].i += (ushort)(pacoteRecebido[3] << 8);
                 resultado.resultadoGB.medidas[resultadoIndex].r = pacoteRecebido[4];
                 resultado.resultadoGB.medidas[resultadoIndex].r += (ushort)(pacoteRecebido[5] << 8);
+                if (ensaio.testador != Testador.T3581 && ensaio.testador != Testador.TR3581)
+                    resultado.resultadoGB.medidas[resultadoIndex].i /= 10.0;
             }
-            if (ensaio.testador != Testador.T3581 && ensaio.testador != Testador.TR3581)
-                resultado.resultadoGB.medidas[resultadoIndex].i /= 10.0;
             return ret;
         }
         public int solicitaRespostaLC(ConfigEnsaio ensaio, Resultado resultado, int resultadoIndex, int maxTentativas)
@@ -874,7 +874,7 @@ namespace CONTROLADOR
             if (ret == 3)
             {
                 // 3581 firmware 1.03 (era 3581RT) envia 60 bytes
-                if (form1.testadorModelo == Testador.T3581 && form1.testadorFirmware <= 3)
+                if (form1.testadorModelo == Testador.T3581 && form1.testadorFirmware <= 103)
                     Array.Copy(pacoteRecebido, 4, bufferResultado, parte * 60, 60);
                 else
                     Array.Copy(pacoteRecebido, 5, bufferResultado, parte * 59, 59);

@@ -21,8 +21,8 @@ namespace CONTROLADOR
         public  string server = "";        
         private int port = 13000;        
         public bool conectado = false;
-        private bool threadConexaoFechar = false;
-        private bool threadConexaoRodando = false;
+        private volatile bool threadConexaoFechar = false;
+        private volatile bool threadConexaoRodando = false;
 
         //
         // variáveis de status de transmissão
@@ -77,6 +77,8 @@ namespace CONTROLADOR
                     catch (Exception e)
                     {
                         conectado = false;
+                        if (client != null)
+                            client.Close();
                         log.Error("Erro na conexão. IP: " + server);
                         log.Debug(e, "Exceção");
                     }
@@ -113,10 +115,18 @@ namespace CONTROLADOR
                         if (form1.ensaioExecutando == false)
                         { 
                             // The 5000 ms timeout plus the 1000 ms sleep means a dead link can
-                            // take up to about six seconds to be noticed.
-                            reply = pinger.Send(server, 5000);
-                            if (reply.Status != IPStatus.Success)
-                                isPingSuccess = false;                        
+                            // take up to about six seconds to be noticed. A ping that throws counts
+                            // as a failed one.
+                            try
+                            {
+                                reply = pinger.Send(server, 5000);
+                                if (reply.Status != IPStatus.Success)
+                                    isPingSuccess = false;                        
+                            }
+                            catch (Exception)
+                            {
+                                isPingSuccess = false;
+                            }
                         }
                         Thread.Sleep(1000);
                     }
@@ -138,8 +148,8 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Uses the pinger created by threadConexao, so calling this before a connection exists
-        /// fails on a null pinger. Ends by calling desconectar, which also stops the connection
+        /// Uses the pinger created by threadConexao; before a connection exists there is none, and
+        /// the ping counts as failed. Ends by calling desconectar, which also stops the connection
         /// thread.
         /// </summary>
         public void pingaServer()
@@ -150,9 +160,16 @@ namespace CONTROLADOR
             {
                 if (form1.ensaioExecutando == false)
                 {
-                    reply = pinger.Send(server, 5000);
-                    if (reply.Status != IPStatus.Success)
-                        isPingSuccess = false;  
+                    try
+                    {
+                        reply = pinger.Send(server, 5000);
+                        if (reply.Status != IPStatus.Success)
+                            isPingSuccess = false;  
+                    }
+                    catch (Exception)
+                    {
+                        isPingSuccess = false;
+                    }
                 }
                 Thread.Sleep(5000);
             }
@@ -206,12 +223,17 @@ namespace CONTROLADOR
 
                 if (stream.DataAvailable)
                     bytesReceived = stream.Read(bufferReceber, 0, 64);
+                // A reply split across segments is completed within the same 500 ms.
+                while (bytesReceived > 0 && bytesReceived < 64 && sw.ElapsedMilliseconds < 500)
+                    if (stream.DataAvailable)
+                        bytesReceived += stream.Read(bufferReceber, bytesReceived, 64 - bytesReceived);
                 
                 
             }
             catch 
             {
-                statusTransmissao = StatusTransmissao.DISPOSITIVO_DESCONECTADO_LEITURA;
+                if (statusTransmissao == StatusTransmissao.ENVIANDO_PACOTE)
+                    statusTransmissao = StatusTransmissao.DISPOSITIVO_DESCONECTADO_LEITURA;
                 log.Error("Leitura TCP: dispositivo descontecado .");
             }
 
@@ -234,9 +256,10 @@ namespace CONTROLADOR
         }
 
         /// <summary>
-        /// Besides closing the socket, this blocks the caller until threadConexao exits. The thread
-        /// may still be inside a ping of up to 5 s plus a 1 s sleep, and a connect attempt in
-        /// progress also delays it.
+        /// Besides closing the socket, this blocks the caller until threadConexao exits, handling the
+        /// window's messages meanwhile, which the thread may be waiting on while it reads the
+        /// tester's data. The thread may still be inside a ping of up to 5 s plus a 1 s sleep, and a
+        /// connect attempt in progress also delays it.
         /// </summary>
         public void desconectar()
         {
@@ -248,7 +271,7 @@ namespace CONTROLADOR
                 stream.Close();
             if(client!=null)
                 client.Close();
-            while (threadConexaoRodando == true) { }  // espera a thread finalizar
+            while (threadConexaoRodando == true) { Application.DoEvents(); Thread.Sleep(10); }  // espera a thread finalizar
             conectado = false;            
             form1.toolStripStatusLabel1.Text = "Dispositivo WIFI não conectado.";
         }

@@ -36,18 +36,20 @@ namespace CONTROLADOR
                 {
                     string username = WindowsIdentity.GetCurrent().Name;
                     string conStr = "Data Source=" + servidor + ";Initial Catalog=" + bd + ";Integrated Security=sspi;Connection Timeout=2";
-                    SqlConnection con = new SqlConnection(conStr);
-                    con.Open();
-                    string sql = "INSERT INTO Validacao (datahora, usuario, tipo, obs) VALUES (@datahora, @usuario, @tipo, @obs)";
-                    SqlCommand command = new SqlCommand(sql, con);
-                    // The timestamp is stored as local time text in yyyyMMdd HH:mm:ss form, so
-                    // sorting and comparing it as text follows time order.
-                    command.Parameters.AddWithValue("@datahora", DateTime.Now.ToString("yyyyMMdd HH:mm:ss"));
-                    command.Parameters.AddWithValue("@usuario", (object)username ?? "");
-                    command.Parameters.AddWithValue("@tipo", (object)tipo ?? "");
-                    command.Parameters.AddWithValue("@obs", (object)obs ?? "");
-                    SqlDataReader reader = command.ExecuteReader();
-                    reader.Close();
+                    using (SqlConnection con = new SqlConnection(conStr))
+                    {
+                        con.Open();
+                        string sql = "INSERT INTO Validacao (datahora, usuario, tipo, obs) VALUES (@datahora, @usuario, @tipo, @obs)";
+                        SqlCommand command = new SqlCommand(sql, con);
+                        // The timestamp is stored as local time text in yyyyMMdd HH:mm:ss form, so
+                        // sorting and comparing it as text follows time order.
+                        command.Parameters.AddWithValue("@datahora", DateTime.Now.ToString("yyyyMMdd HH:mm:ss"));
+                        command.Parameters.AddWithValue("@usuario", (object)username ?? "");
+                        command.Parameters.AddWithValue("@tipo", (object)tipo ?? "");
+                        command.Parameters.AddWithValue("@obs", (object)obs ?? "");
+                        SqlDataReader reader = command.ExecuteReader();
+                        reader.Close();
+                    }
                 }
                 catch (Exception e)
                 {
@@ -135,18 +137,20 @@ namespace CONTROLADOR
                 {
                     string strSQL = "SELECT datahora, usuario, tipo, obs FROM Validacao";
                     string conStr = "Data Source=" + servidor + ";Initial Catalog=" + bd + ";Integrated Security=sspi;Connection Timeout=2";
-                    StreamWriter writer = new StreamWriter("relatorio_validacao.csv");
-                    SqlConnection con = new SqlConnection(conStr);
-                    SqlCommand command = new SqlCommand(strSQL, con);
-                    con.Open();
-                    SqlDataReader reader = command.ExecuteReader();
-                    writer.WriteLine(string.Format("Data Hora" + ";" + "Usuario" + ";" + "Tipo" + ";" + "Observacao"));
-                    while (reader.Read())
+                    using (StreamWriter writer = new StreamWriter("relatorio_validacao.csv"))
+                    using (SqlConnection con = new SqlConnection(conStr))
                     {
-                        writer.WriteLine(string.Format("{0}" + "; " + "{1}" + "; " + "{2}" + "; " + "{3}", reader["datahora"], reader["usuario"], reader["tipo"], reader["obs"]));
+                        SqlCommand command = new SqlCommand(strSQL, con);
+                        con.Open();
+                        SqlDataReader reader = command.ExecuteReader();
+                        writer.WriteLine(string.Format("Data Hora" + ";" + "Usuario" + ";" + "Tipo" + ";" + "Observacao"));
+                        while (reader.Read())
+                        {
+                            writer.WriteLine(string.Format("{0}" + "; " + "{1}" + "; " + "{2}" + "; " + "{3}", reader["datahora"], reader["usuario"], reader["tipo"], reader["obs"]));
+                        }
+                        reader.Close();
+                        writer.Close();
                     }
-                    reader.Close();
-                    writer.Close();
 
                     System.Windows.Forms.MessageBox.Show("Relatório de validação gerado.", "", MessageBoxButtons.OK);
 

@@ -4,7 +4,7 @@
 //
 // Memory file (TESTADOR_MEMORIA): text, bytes as hex pairs separated by blanks, '#' starts a comment
 // that runs to the end of the line. The stored records follow one another, each 8 parts of 59 bytes
-// (8 × 60 for code 105 with firmware up to 3), laid out as Resultado.cs decodes them for the code.
+// (8 × 60 for code 105 with firmware up to 1.03, stored as 103), laid out as Resultado.cs decodes them for the code.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -28,7 +28,7 @@ namespace Simulador
         public TestadorSimulado()
         {
             config = new ConfigSimulador();
-            tamParte = (config.codigo == 105 && config.firmware <= 3) ? 60 : 59;
+            tamParte = (config.codigo == 105 && config.firmware <= 103) ? 60 : 59;
             memoria = new byte[0];
             if (!string.IsNullOrEmpty(config.arquivoMemoria) && File.Exists(config.arquivoMemoria))
                 memoria = leMemoria(config.arquivoMemoria);

@@ -144,6 +144,26 @@ namespace Testes
         }
 
         [Fact]
+        public void Padrao_seletivo_com_parte_aplicada_0_aberto_apos_outro_tipo_marca_0()
+        {
+            Form1 form1 = editorCom("LGI2000", "Padrão");
+            string arquivoB = Path.Combine(Path.GetTempPath(), "editor_" + Guid.NewGuid().ToString("N") + ".ens");
+            string arquivo0 = Path.Combine(Path.GetTempPath(), "editor_" + Guid.NewGuid().ToString("N") + ".ens");
+            form1.radioButtonPAB.Checked = true;
+            executa(form1, "salvaEnsaioXML", arquivoB);
+            form1.radioButtonPA0.Checked = true;
+            executa(form1, "salvaEnsaioXML", arquivo0);
+            Form1 aberto = new Form1();
+            executa(aberto, "carregarArquivoXML", arquivoB);
+            executa(aberto, "carregarArquivoXML", arquivo0);
+            File.Delete(arquivoB);
+            File.Delete(arquivo0);
+            Assert.True(aberto.radioButtonPA0.Checked);
+            form1.Dispose();
+            aberto.Dispose();
+        }
+
+        [Fact]
         public void Passo_editado_e_salvo_guarda_instrucao_imagem_observacao_inicio_e_scanner()
         {
             Form1 form1 = editorCom("HP7100", "HP7100IR");

@@ -227,6 +227,7 @@ namespace editor
                     if (s == "B") radioButtonPAB.Checked = true;
                     else if (s == "BF") radioButtonPABF.Checked = true;
                     else if (s == "CF") radioButtonPACF.Checked = true;
+                    else if (s == "0") radioButtonPA0.Checked = true;
 
                     // The protection class is matched exactly, so "I" and "II" never overlap.
                     s = arquivoXML.SelectNodes("/configEnsaio/geral/ClasseProt")[0].InnerText;

@@ -8,9 +8,9 @@ using Xunit;
 namespace Testes
 {
     /// <summary>
-    /// The editor's eight measurement dialogs of the FormMedida base, opened as Form1 opens them
-    /// (index 0 and true from "Nova medida", the row and false from a double click), shown
-    /// modeless so their buttons can be pressed.
+    /// The editor's eight measurement dialogs of the FormMedida base and its HP dialog (BELDALIX),
+    /// opened as Form1 opens them (index 0 and true from "Nova medida", the row and false from a
+    /// double click), shown modeless so their buttons can be pressed.
     /// </summary>
     public class EditorDialogosTestes
     {
@@ -185,6 +185,33 @@ namespace Testes
             Assert.Same(primeira, form1.ensaio.configHGI7000LC.medidas.Single());
             Assert.Equal(1, (int)linha(form1, "dataGridHGI7000LC")[0]);
             Assert.True(form1.controlModificado);
+        }
+
+        [Fact]
+        public void BELDALIX_medida_CC_sem_placa_CC_abre_e_continua_CC()
+        {
+            Form1 form1 = EditorTestes.editorCom("HGI7000", "Padrão");
+            ConfigMedidaBELDALIX medida = new ConfigMedidaBELDALIX();
+            medida.freq = 0;
+            form1.ensaio.configBELDALIX.medidas.Add(medida);
+            FormMedidaBELDALIX dialogo = new FormMedidaBELDALIX(form1, 0, false);
+            dialogo.Show();
+            pressiona(dialogo, "buttonOK");
+            Assert.Equal(0, medida.freq);
+        }
+
+        [Fact]
+        public void LC_sem_modulo_trifasico_com_a_celula_atual_numa_coluna_SF()
+        {
+            Form1 form1 = new Form1();
+            form1.checkBoxModTrif.Checked = true;
+            form1.ensaio.configHGI7000LC.medidas.Add(new ConfigMedidaHGI7000LC());
+            form1.ensaio.configHGI7000LC.medidas.Add(new ConfigMedidaHGI7000LC());
+            form1.atualizaDataGridHGI7000LC();
+            DataGridView grade = (DataGridView)typeof(Form1).GetField("dataGridHGI7000LC", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
+            grade.CurrentCell = grade.Rows[1].Cells[19];
+            form1.checkBoxModTrif.Checked = false;
+            Assert.Equal(18, grade.ColumnCount);
         }
     }
 }

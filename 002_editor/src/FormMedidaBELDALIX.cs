@@ -49,8 +49,8 @@ namespace editor
             AcceptButton = buttonOK;
 
             // Without any of these boards only "60" and "50" remain, so index 2 does not exist
-            // afterwards.
-            if (!form1.pci_at500 && !form1.pci_cc_com_ir && !form1.pci_cc_sem_ir) comboBoxFreq.Items.RemoveAt(2);
+            // afterwards; a step already stored as DC keeps it.
+            if (!form1.pci_at500 && !form1.pci_cc_com_ir && !form1.pci_cc_sem_ir && (nova || form1.ensaio.configBELDALIX.medidas[index].freq != 0)) comboBoxFreq.Items.RemoveAt(2);
 
             if (nova) medida = new ConfigMedidaBELDALIX();
             else medida = form1.ensaio.configBELDALIX.medidas[index];

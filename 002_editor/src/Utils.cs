@@ -124,18 +124,22 @@ namespace editor
                     String connectionString = "Data Source=" + servidor +
                     ";Initial Catalog=" + bd +
                     ";Integrated Security=sspi;Connection Timeout=2";
-                    SqlConnection conn = new SqlConnection(connectionString);
-                    conn.Open();
-                    string query = "INSERT INTO Validacao (datahora, usuario, tipo, obs) VALUES (@datahora, @usuario, @tipo, @obs)";
-                    SqlCommand command = new SqlCommand(query, conn);
-                    // Local time is sent as text in the form yyyyMMdd HH:mm:ss, not as a DateTime
-                    // parameter.
-                    command.Parameters.AddWithValue("@datahora", DateTime.Now.ToString("yyyyMMdd HH:mm:ss"));
-                    command.Parameters.AddWithValue("@usuario", usuario ?? "");
-                    command.Parameters.AddWithValue("@tipo", tipo ?? "");
-                    command.Parameters.AddWithValue("@obs", obs ?? "");
-                    reader = command.ExecuteReader();
-                    reader.Close();
+                    using (SqlConnection conn = new SqlConnection(connectionString))
+                    {
+                        conn.Open();
+                        string query = "INSERT INTO Validacao (datahora, usuario, tipo, obs) VALUES (@datahora, @usuario, @tipo, @obs)";
+                        using (SqlCommand command = new SqlCommand(query, conn))
+                        {
+                            // Local time is sent as text in the form yyyyMMdd HH:mm:ss, not as a DateTime
+                            // parameter.
+                            command.Parameters.AddWithValue("@datahora", DateTime.Now.ToString("yyyyMMdd HH:mm:ss"));
+                            command.Parameters.AddWithValue("@usuario", usuario ?? "");
+                            command.Parameters.AddWithValue("@tipo", tipo ?? "");
+                            command.Parameters.AddWithValue("@obs", obs ?? "");
+                            reader = command.ExecuteReader();
+                            reader.Close();
+                        }
+                    }
                 }
                 catch (Exception)
                 {

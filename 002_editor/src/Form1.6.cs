@@ -68,6 +68,7 @@ namespace editor
             FormSelecEquip formSelecEquip = new FormSelecEquip(this);
             // The dialog is modal, so this handler returns only after it closes.
             formSelecEquip.ShowDialog();
+            formSelecEquip.Dispose();
         }
 
         /// <summary>

@@ -167,7 +167,7 @@ namespace Testes
         }
 
         [Fact]
-        public void Eliminar_remove_a_ultima_medida_com_a_celula_atual_nela()
+        public void Eliminar_remove_a_ultima_medida_com_a_celula_atual_nela_e_o_modulo_trifasico_sai_com_ela_numa_coluna_SF()
         {
             Form1 form1 = new Form1();
             ConfigMedidaHGI7000LC primeira = new ConfigMedidaHGI7000LC();
@@ -185,6 +185,13 @@ namespace Testes
             Assert.Same(primeira, form1.ensaio.configHGI7000LC.medidas.Single());
             Assert.Equal(1, (int)linha(form1, "dataGridHGI7000LC")[0]);
             Assert.True(form1.controlModificado);
+
+            // The same refresh when turning the three-phase module off drops the SF columns the current cell is in.
+            form1.ensaio.configHGI7000LC.medidas.Add(new ConfigMedidaHGI7000LC());
+            form1.checkBoxModTrif.Checked = true;
+            grade.CurrentCell = grade.Rows[1].Cells[19];
+            form1.checkBoxModTrif.Checked = false;
+            Assert.Equal(18, grade.ColumnCount);
         }
 
         [Fact]
@@ -198,20 +205,6 @@ namespace Testes
             dialogo.Show();
             pressiona(dialogo, "buttonOK");
             Assert.Equal(0, medida.freq);
-        }
-
-        [Fact]
-        public void LC_sem_modulo_trifasico_com_a_celula_atual_numa_coluna_SF()
-        {
-            Form1 form1 = new Form1();
-            form1.checkBoxModTrif.Checked = true;
-            form1.ensaio.configHGI7000LC.medidas.Add(new ConfigMedidaHGI7000LC());
-            form1.ensaio.configHGI7000LC.medidas.Add(new ConfigMedidaHGI7000LC());
-            form1.atualizaDataGridHGI7000LC();
-            DataGridView grade = (DataGridView)typeof(Form1).GetField("dataGridHGI7000LC", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
-            grade.CurrentCell = grade.Rows[1].Cells[19];
-            form1.checkBoxModTrif.Checked = false;
-            Assert.Equal(18, grade.ColumnCount);
         }
     }
 }

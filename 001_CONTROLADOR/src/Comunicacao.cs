@@ -138,13 +138,13 @@ namespace CONTROLADOR
             form1.testadorFirmware = firmware;
             form1.testadorNumSerie = numSerie;
             form1.testadorModelo = modelo;
-            form1.toolStripStatusLabel1.Text += Testador.NomeTestador(form1.testadorModelo);
+            Utils.SynchronizedInvoke(form1, () => { form1.toolStripStatusLabel1.Text += Testador.NomeTestador(form1.testadorModelo); });
 
             // A zero serial or zero firmware means the 'v' request got no valid reply, so that
             // part is left out of the status text.
             if (numSerie != 0)
             {
-                form1.toolStripStatusLabel1.Text += " ID: " + numSerie.ToString();
+                Utils.SynchronizedInvoke(form1, () => { form1.toolStripStatusLabel1.Text += " ID: " + numSerie.ToString(); });
             }
             if (firmware != 0)
             {
@@ -152,7 +152,7 @@ namespace CONTROLADOR
                 // invariant culture format forces a dot as the decimal separator.
                 float versao = firmware;
                 versao /= 100;
-                form1.toolStripStatusLabel1.Text += " Firmware: " + versao.ToString("0.00", CultureInfo.GetCultureInfo("en-US"));
+                Utils.SynchronizedInvoke(form1, () => { form1.toolStripStatusLabel1.Text += " Firmware: " + versao.ToString("0.00", CultureInfo.GetCultureInfo("en-US")); });
             }
 
             // One combo entry is added per stored record, labelled "k/N" (for example "1/3",

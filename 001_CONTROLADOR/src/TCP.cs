@@ -59,7 +59,7 @@ namespace CONTROLADOR
             threadConexaoRodando = true;
             while (!threadConexaoFechar)
             {
-                form1.toolStripStatusLabel1.Text = "Dispositivo WIFI não conectado.";
+                Utils.SynchronizedInvoke(form1, () => { form1.toolStripStatusLabel1.Text = "Dispositivo WIFI não conectado."; });
                 
                 // 
                 // CONECTA AO SERVIDOR
@@ -89,7 +89,7 @@ namespace CONTROLADOR
                         {
                             // pega o canal de comunicação para escrita e leitura
                             stream = client.GetStream();
-                            form1.toolStripStatusLabel1.Text = "Dispositivo WIFI conectado.";
+                            Utils.SynchronizedInvoke(form1, () => { form1.toolStripStatusLabel1.Text = "Dispositivo WIFI conectado."; });
                             form1.comunicacao.atualizaInfoEquipamento();
                         }
                         catch(Exception m)
@@ -141,7 +141,7 @@ namespace CONTROLADOR
                     // On shutdown the status text is left to desconectar, which sets the same
                     // text.
                     if (!threadConexaoFechar)
-                        form1.toolStripStatusLabel1.Text = "Dispositivo WIFI não conectado.";
+                        Utils.SynchronizedInvoke(form1, () => { form1.toolStripStatusLabel1.Text = "Dispositivo WIFI não conectado."; });
                 }            
             }
             threadConexaoRodando = false;

@@ -11,7 +11,7 @@ using CONTROLADOR;
 namespace Testes
 {
     /// <summary>
-    /// Pasta de trabalho temporária do controlador: cfg/ copiado de 001_CONTROLADOR/cfg, ensaios/ e
+    /// Pasta de trabalho temporária do controlador: cfg/ copiado de CONTROLADOR/cfg, ensaios/ e
     /// resultados/ vazios, Environment.CurrentDirectory nela e as variáveis TESTADOR_* limpas.
     /// Dispose fecha as janelas de AbreForm1, encerra o Testador.exe de IniciaTestadorTCP, volta à
     /// pasta anterior e apaga a temporária.
@@ -35,7 +35,7 @@ namespace Testes
             pastaAnterior = Environment.CurrentDirectory;
             pasta = Path.Combine(Path.GetTempPath(), "controlador_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(pasta, "cfg"));
-            foreach (string arquivo in Directory.GetFiles(Path.Combine(Raiz, "001_CONTROLADOR", "cfg")))
+            foreach (string arquivo in Directory.GetFiles(Path.Combine(Raiz, "CONTROLADOR", "cfg")))
                 File.Copy(arquivo, Path.Combine(pasta, "cfg", Path.GetFileName(arquivo)));
             Directory.CreateDirectory(Path.Combine(pasta, "ensaios"));
             Directory.CreateDirectory(Path.Combine(pasta, "resultados"));

@@ -373,7 +373,7 @@ namespace CONTROLADOR
 
             // Success requires the reply's equipment byte to match this tester. The reply type
             // itself is not checked.
-            return (solicitaRespostaEquipamento(ensaio.testador, 30) != 0);
+            return (solicitaRespostaEquipamento(ensaio.testador, 30) != TipoResposta.SEM_RESPOSTA);
         }
         // alocações em pacoteEnviar
         //      1			    2			    3		    4		    5		6		    7			    8		    9		    10		    11		    12          13          14		    15...22
@@ -408,7 +408,7 @@ namespace CONTROLADOR
                     Array.Copy(ensaio.configIR.medidas[index].scanner, 0, pacoteEnviar, 14, 8);
             }
 
-            return (solicitaRespostaEquipamento(ensaio.testador, 30) != 0);
+            return (solicitaRespostaEquipamento(ensaio.testador, 30) != TipoResposta.SEM_RESPOSTA);
         }
         // pacoteEnviar				1			    2			    3		    4		    5		    6		7			    8..15
         // {equipamento,	        0x67|'g',	        iL,	        iH,	    tempo,   freq	rec0		    Scanner (serie1+) }
@@ -434,7 +434,7 @@ namespace CONTROLADOR
                     Array.Copy(ensaio.configGB.medidas[index].scanner, 0, pacoteEnviar, 6, 8);
             }
 
-            return (solicitaRespostaEquipamento(ensaio.testador, 30) != 0);
+            return (solicitaRespostaEquipamento(ensaio.testador, 30) != TipoResposta.SEM_RESPOSTA);
         }
         // pacoteEnviar			1			    2			    3			    4			    5			    6			    7			    8			    9			    10          11		    12		13		14	15	16		17		18		19..27      
         // {equipamento,	0x6c|'l'	|	S5,			S9,			S1,			S7,			S10,		S12,		S13,		DMT|dmt1,   DMT|dmt2,   t1,		t2,		vminL,	vminH,	vmaxL,	vmaxH,	SF1,	SF2,		SF3,	Scanner (serie1+) } 
@@ -483,7 +483,7 @@ namespace CONTROLADOR
             // TR3581 gets 140 rounds instead of 30, so its leak-current setup is given much longer
             // to be acknowledged.
             int maxTentativas = (ensaio.testador == Testador.TR3581) ? 140 : 30;
-            return solicitaRespostaEquipamento(ensaio.testador, maxTentativas) != 0;
+            return solicitaRespostaEquipamento(ensaio.testador, maxTentativas) != TipoResposta.SEM_RESPOSTA;
         }
         // somente para 3581 e 3581RT no ensaio LC
         public bool enviaMedidaLCVAlim(ConfigEnsaio ensaio)
@@ -495,7 +495,7 @@ namespace CONTROLADOR
             pacoteEnviar[4] = (byte)(ensaio.configLC.valimMax & 0xff);
             pacoteEnviar[5] = (byte)(ensaio.configLC.valimMax >> 8);
 
-            return (solicitaRespostaEquipamento(ensaio.testador, 30) != 0);
+            return (solicitaRespostaEquipamento(ensaio.testador, 30) != TipoResposta.SEM_RESPOSTA);
         }
         // pacoteEnviar           1                    2               3               4           5           6           7           8           9               10          11      12      13      14      15      16      17      18      19      20      21       22..xx
         // {equipamento, 0x74|'t',  tomadas|tomada,      tL,             tH,         vmaxpL,     vmaxpH,      pmaxpL,     pmaxpH,   gabinete|remoto|formaCtrl   digital0-7  digital8-15 espera0 espera1 senalma0 senalma1 mapt_tomada0 mapt_tomada1 mapt_tomada2 mapt_tomada3 Y/N     scanner }
@@ -512,7 +512,7 @@ namespace CONTROLADOR
                 pacoteEnviar[5] = (byte)(ensaio.configTF.medidas[medidaIndex].limite_v >> 8);
                 // The current limit is written only when formaControle is 1. Otherwise bytes 6..7
                 // keep their previous contents.
-                if (ensaio.configTF.formaControle == 1)
+                if (ensaio.configTF.formaControle == TFFormaControle.CORRENTE)
                 {
                     ushort corrente = (ushort)(ensaio.configTF.medidas[medidaIndex].limite_pi * 1000);   //limite de medida de corrente
                     pacoteEnviar[6] = (byte)(corrente & 0xff);
@@ -535,7 +535,7 @@ namespace CONTROLADOR
                 pacoteEnviar[8] = (byte)(corrente >> 8);
             }
 
-            return (solicitaRespostaEquipamento(ensaio.testador, 30) != 0);
+            return (solicitaRespostaEquipamento(ensaio.testador, 30) != TipoResposta.SEM_RESPOSTA);
         }
         // pacoteEnviar			1			    2
         // {equipamento,		0x6b|'k',	    reles_A [ReleImin ReleImax ReleSeq ReleI0 ReleI3 ReleCplx ReleBotao 0 ReleCP3 ReleCP4 0 0 0 0 0 ], reles_B [ReleSeq2 ReleFalha ReleI2 ReleTesterON ReleUSB 0 0 0]  } 
@@ -546,10 +546,10 @@ namespace CONTROLADOR
             pacoteEnviar[1] = (byte)'k';
             while (loop < 4)                     //se o reset retornar conferencia errada por 4 vezes tentativas, a comunicação será encerrada
             {
-                int r = solicitaRespostaEquipamento(30);
+                int ret = solicitaRespostaEquipamento(30);
                 // Any reply other than 'k', including no reply or an error, counts as a failed
                 // try.
-                if (r == 7)                 //5002 enviou conferencia
+                if (ret == TipoResposta.RELES_RESET)                 //5002 enviou conferencia
                     return true;
                 else                        //erro por algum motivo
                 {
@@ -563,8 +563,8 @@ namespace CONTROLADOR
             pacoteEnviar[1] = (byte)'k';
             while (loop < 4)                     //se o reset retornar conferencia errada por 4 vezes tentativas, a comunicação será encerrada
             {
-                int r = solicitaRespostaEquipamento(30);
-                if (r == 7)                 //5002 enviou conferencia
+                int ret = solicitaRespostaEquipamento(30);
+                if (ret == TipoResposta.RELES_RESET)                 //5002 enviou conferencia
                     return true;
                 else                        //erro por algum motivo
                 {
@@ -584,8 +584,8 @@ namespace CONTROLADOR
             pacoteEnviar[1] = (byte)'w';
             while (loop < 4)                     //se o reset retornar conferencia errada por 4 vezes tentativas, a comunicação será encerrada
             {
-                int r = solicitaRespostaEquipamento(3);
-                if (r == 12)                 //5002 enviou conferencia do scanner W
+                int ret = solicitaRespostaEquipamento(3);
+                if (ret == TipoResposta.SCANNER_RESET)                 //5002 enviou conferencia do scanner W
                     return true;
                 else                        //erro por algum motivo
                 {
@@ -599,8 +599,8 @@ namespace CONTROLADOR
             pacoteEnviar[1] = (byte)'w';
             while (loop < 4)                     //se o reset retornar conferencia errada por 4 vezes tentativas, a comunicação será encerrada
             {
-                int r = solicitaRespostaEquipamento(3);
-                if (r == 12)                 //5002 enviou conferencia do scanner W
+                int ret = solicitaRespostaEquipamento(3);
+                if (ret == TipoResposta.SCANNER_RESET)                 //5002 enviou conferencia do scanner W
                     return true;
                 else                        //erro por algum motivo
                 {
@@ -621,8 +621,8 @@ namespace CONTROLADOR
             pacoteEnviar[1] = (byte)'i';
             while (loop < 4)                     //se o reset retornar conferencia errada por 4 vezes tentativas, a comunicação será encerrada
             {
-                int r = solicitaRespostaEquipamento(30);
-                if (r == 8)                 //5002 enviou conferencia
+                int ret = solicitaRespostaEquipamento(30);
+                if (ret == TipoResposta.INTERROMPEU_MEDIDA)                 //5002 enviou conferencia
                     return true;
                 else                        //erro por algum motivo
                 {
@@ -636,8 +636,8 @@ namespace CONTROLADOR
             pacoteEnviar[1] = (byte)'i';
             while (loop < 4)                     //se o reset retornar conferencia errada por 4 vezes tentativas, a comunicação será encerrada
             {
-                int r = solicitaRespostaEquipamento(30);
-                if (r == 8)                 //5002 enviou conferencia
+                int ret = solicitaRespostaEquipamento(30);
+                if (ret == TipoResposta.INTERROMPEU_MEDIDA)                 //5002 enviou conferencia
                     return true;
                 else                        //erro por algum motivo
                 {
@@ -656,16 +656,16 @@ namespace CONTROLADOR
         public int solicitaRespostaEquipamento(byte testador, int maxTentativas)
         {
             int type = solicitaRespostaEquipamento(maxTentativas);
-            if (type != 0)
+            if (type != TipoResposta.SEM_RESPOSTA)
             {
                 if (pacoteRecebido[0] == testador)
                     return type;
                 else
-                    return 0;
+                    return TipoResposta.SEM_RESPOSTA;
             }
             else
             {
-                return 0;
+                return TipoResposta.SEM_RESPOSTA;
             }
         }
         // retorna: 0 -> sem resposta 1 -> conectar 2 -> erro 3 eprom  4 pwr up down 5 resposta 3581 6 resposta 5002
@@ -674,39 +674,39 @@ namespace CONTROLADOR
             if (enviaPacote(maxTentativas))
             {
                 if (pacoteRecebido[1] == (byte)'a')
-                    return 1;
+                    return TipoResposta.ACK;
                 else if (pacoteRecebido[1] == (byte)'r')
-                    return 5;
+                    return TipoResposta.RESULTADO_MEDIDA;
                 else if (pacoteRecebido[1] == (byte)'m')
-                    return 6;
+                    return TipoResposta.LEITURAS;
                 else if (pacoteRecebido[1] == (byte)'e')
                 {
                     codErroRecebido = pacoteRecebido[2];
-                    return 2;
+                    return TipoResposta.ERRO;
                 }
                 else if (pacoteRecebido[1] == (byte)'p')
-                    return 3;
+                    return TipoResposta.RESULTADO_EEPROM;
                 else if (pacoteRecebido[1] == (byte)'j')
-                    return 4;
+                    return TipoResposta.QUANT_RESULTADO_EEPROM;
                 else if (pacoteRecebido[1] == (byte)'k')
-                    return 7;
+                    return TipoResposta.RELES_RESET;
                 else if (pacoteRecebido[1] == (byte)'w')
-                    return 12;
+                    return TipoResposta.SCANNER_RESET;
                 else if (pacoteRecebido[1] == (byte)'i')
-                    return 8;
+                    return TipoResposta.INTERROMPEU_MEDIDA;
                 else if (pacoteRecebido[1] == (byte)'v')
-                    return 9;
+                    return TipoResposta.VERSAO_NUM_SERIE;
                 else if (pacoteRecebido[1] == (byte)'s')
-                    return 11;
+                    return TipoResposta.RESULTADO_A_ENVIAR;
                 else if (pacoteRecebido[1] == (byte)'y')
-                    return 13;
+                    return TipoResposta.AGUARDA_DESBLOQUEIO;
                 else if (pacoteRecebido[1] == (byte)'u')
-                    return 14;
+                    return TipoResposta.START_EQUIPAMENTO;
                 else
-                    return 0;
+                    return TipoResposta.SEM_RESPOSTA;
             }
             else
-                return 0;
+                return TipoResposta.SEM_RESPOSTA;
         }
         /// <summary>
         /// Polls with 'a'. Fields are updated only for a measurement reply (code 5 or 6). For any
@@ -718,7 +718,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'a';
             int ret = solicitaRespostaEquipamento(maxTentativas);
-            if (ret == 5 || ret == 6)
+            if (ret == TipoResposta.RESULTADO_MEDIDA || ret == TipoResposta.LEITURAS)
             {
                 resultado.resultadoHP.medidas[resultadoIndex].v = pacoteRecebido[2];
                 resultado.resultadoHP.medidas[resultadoIndex].v |= (ushort)(pacoteRecebido[3] << 8);
@@ -738,7 +738,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'a';
             int ret = solicitaRespostaEquipamento(maxTentativas);
-            if (ret == 5 || ret == 6)
+            if (ret == TipoResposta.RESULTADO_MEDIDA || ret == TipoResposta.LEITURAS)
             {
                 // The 3581 family does not report voltage in this reply, so v keeps its earlier
                 // value.
@@ -762,7 +762,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'a';
             int ret = solicitaRespostaEquipamento(maxTentativas);
-            if (ret == 5 || ret == 6)
+            if (ret == TipoResposta.RESULTADO_MEDIDA || ret == TipoResposta.LEITURAS)
             {
                 resultado.resultadoGB.medidas[resultadoIndex].i = pacoteRecebido[2];
                 resultado.resultadoGB.medidas[resultadoIndex].i += (ushort)(pacoteRecebido[3] << 8);
@@ -778,7 +778,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'a';
             int ret = solicitaRespostaEquipamento(maxTentativas);
-            if (ret == 5 || ret == 6)
+            if (ret == TipoResposta.RESULTADO_MEDIDA || ret == TipoResposta.LEITURAS)
             {
                 if (ensaio.testador == Testador.T3581 || ensaio.testador == Testador.TR3581)
                 {
@@ -801,7 +801,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'a';
             int ret = solicitaRespostaEquipamento(maxTentativas);
-            if (ret == 5 || ret == 6)
+            if (ret == TipoResposta.RESULTADO_MEDIDA || ret == TipoResposta.LEITURAS)
             {
                 resultado.resultadoLC.vAlim = pacoteRecebido[2];
                 resultado.resultadoLC.vAlim += (ushort)(pacoteRecebido[3] << 8);
@@ -818,7 +818,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = ensaio.testador;
             pacoteEnviar[1] = (byte)'a';
             int ret = solicitaRespostaEquipamento(maxTentativas);
-            if (ret == 5 || ret == 6)
+            if (ret == TipoResposta.RESULTADO_MEDIDA || ret == TipoResposta.LEITURAS)
             {
                 if (ensaio.testador == Testador.T3581 || ensaio.testador == Testador.TR3581)
                 {
@@ -826,12 +826,9 @@ namespace CONTROLADOR
                     // the upper nibble of byte 3 is ignored.
                     ushort vt = (ushort)(pacoteRecebido[2] + ((pacoteRecebido[3] & 0x0F) << 8));
                     resultado.resultadoTF.medidas[resultadoIndex].v = vt;
-
-                    resultado.resultadoTF.medidas[resultadoIndex].v = pacoteRecebido[2];
-                    resultado.resultadoTF.medidas[resultadoIndex].v += (ushort)((pacoteRecebido[3] & 0x0F) << 8);
                     ushort i = pacoteRecebido[4];
                     i += (ushort)(pacoteRecebido[5] << 8);
-                    if (ensaio.configTF.formaControle == 1)
+                    if (ensaio.configTF.formaControle == TFFormaControle.CORRENTE)
                         resultado.resultadoTF.medidas[resultadoIndex].i_p = i / 1000.0;
                     else
                         resultado.resultadoTF.medidas[resultadoIndex].i_p = ((double)i * vt) / 1000.0;
@@ -871,7 +868,7 @@ namespace CONTROLADOR
             pacoteEnviar[4] = (byte)parte;
 
             int ret = solicitaRespostaEquipamento(30);
-            if (ret == 3)
+            if (ret == TipoResposta.RESULTADO_EEPROM)
             {
                 // 3581 firmware 1.03 (era 3581RT) envia 60 bytes
                 if (form1.testadorModelo == Testador.T3581 && form1.testadorFirmware <= 103)
@@ -887,7 +884,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = form1.testadorModelo;
             pacoteEnviar[1] = (byte)'j';
             int ret = solicitaRespostaEquipamento(30);
-            if (ret == 4)
+            if (ret == TipoResposta.QUANT_RESULTADO_EEPROM)
             {
                 // The record count is 16 bits little-endian. If the request fails, quant is left
                 // as the caller passed it.
@@ -899,15 +896,13 @@ namespace CONTROLADOR
         {
             pacoteEnviar[0] = form1.testadorModelo;
             pacoteEnviar[1] = (byte)'o';
-            int ret = solicitaRespostaEquipamento(30);
-            return ret;
+            return solicitaRespostaEquipamento(30);
         }
         public int solicitaResultadoAEnviar()
         {
             pacoteEnviar[0] = form1.testadorModelo;
             pacoteEnviar[1] = (byte)'s';
-            int ret = solicitaRespostaEquipamento(30);
-            return ret;
+            return solicitaRespostaEquipamento(30);
         }
         public int solicitaVersaoNumSerie(ref byte modelo, ref int versao, ref int numSerie)
         {
@@ -916,7 +911,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = 0x71;
             pacoteEnviar[1] = (byte)'v';
             int ret = solicitaRespostaEquipamento(30);
-            if (ret == 9)
+            if (ret == TipoResposta.VERSAO_NUM_SERIE)
             {
                 modelo = pacoteRecebido[0];
                 // Version digits arrive as ASCII characters. For example, '1', '3', '7' give 137.
@@ -930,7 +925,7 @@ namespace CONTROLADOR
             pacoteEnviar[0] = form1.testadorModelo;
             pacoteEnviar[1] = (byte)'u';
             int ret = solicitaRespostaEquipamento(30);
-            if (ret == 14)
+            if (ret == TipoResposta.START_EQUIPAMENTO)
             {
                 return true;
             }

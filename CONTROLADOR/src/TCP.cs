@@ -92,10 +92,10 @@ namespace CONTROLADOR
                             Utils.SynchronizedInvoke(form1, () => { form1.toolStripStatusLabel1.Text = "Dispositivo WIFI conectado."; });
                             form1.comunicacao.atualizaInfoEquipamento();
                         }
-                        catch(Exception m)
+                        catch(Exception e)
                         {
                             log.Error("Erro ao aguardar conexão do server.");
-                            log.Error("Exceção:" + m.Message);
+                            log.Error("Exceção:" + e.Message);
                         }
                     }
                 }

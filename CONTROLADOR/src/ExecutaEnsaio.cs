@@ -73,13 +73,13 @@ namespace CONTROLADOR
         /// </summary>
         private Boolean verificaLGI2000Conectado()
         {
-            int codErro;
+            int resposta;
 
             //verifica se o LGI2000 está com os cabos conectados e ligado no CA
-            pai.comunicacao.pacoteEnviar[0] = (byte)105;
+            pai.comunicacao.pacoteEnviar[0] = Testador.T3581;
             pai.comunicacao.pacoteEnviar[1] = (byte)'a';
-            codErro = pai.comunicacao.solicitaRespostaEquipamento(1);
-            if (codErro == 0) return false; else return true;
+            resposta = pai.comunicacao.solicitaRespostaEquipamento(1);
+            if (resposta == TipoResposta.SEM_RESPOSTA) return false; else return true;
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace CONTROLADOR
 
 
                 //imprime no resultado o cabeçalho
-                if (ensaio.testador == 105)
+                if (ensaio.testador == Testador.T3581)
                 {
                     // Up to 3 attempts before the run is abandoned with an error message and the
                     // buttons restored.
@@ -174,7 +174,7 @@ namespace CONTROLADOR
                 executaEnsaioOrdem(4);
 
                 //solicita uma reinicialização dos relés ao final do ensaio
-                if ((ensaio.testador == 105) || (ensaio.testador == 54) || (ensaio.testador == 104) || (ensaio.testador == 108))
+                if ((ensaio.testador == Testador.T3581) || (ensaio.testador == Testador.TR3581) || (ensaio.testador == 104) || (ensaio.testador == 108))
                 {
                     Thread.Sleep(100);
                     if (!pai.comunicacao.enviaResetReles(ensaio)) textoSaida.BeginInvoke(delegado, "Problema na reinicialização dos relés.", Color.Red);
@@ -196,7 +196,7 @@ namespace CONTROLADOR
                     Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = false; });
                     textoSaida.BeginInvoke(delegado, "ENSAIO CANCELADO", Color.Black);
                     pai.ensaioExecutando = false;
-                    if (pai.cfgInicio == 1)
+                    if (pai.cfgInicio == CfgInicio.REMOTO)
                     {
                         pai.clipboardEnvia("#CONTROLADOR CANCELADO");
                     }
@@ -248,7 +248,7 @@ namespace CONTROLADOR
                     }
 
                     //---Envia pelo clipboard os resultados.
-                    if (pai.cfgInicio == 1)
+                    if (pai.cfgInicio == CfgInicio.REMOTO)
                     {
                         if (resultado.resultadoFinal) { pai.clipboardEnvia("#CONTROLADOR FINAL APROVADO"); } else { pai.clipboardEnvia("#CONTROLADOR FINAL REPROVADO"); }
 
@@ -375,7 +375,7 @@ namespace CONTROLADOR
             int contaMedida = 0;
             String txt;
             Boolean erroComunicacao = false;
-            UInt16 imedida = 0;
+            UInt16 etapa = 0;
             String tipoEnsaio;
             Boolean habilitaBtnInstrucao = false;
 
@@ -408,7 +408,7 @@ namespace CONTROLADOR
 
             while (contaMedida < ensaio.configHP.num_medidas)
             {
-                if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR HP " + (contaMedida + 1).ToString());
+                if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR HP " + (contaMedida + 1).ToString());
                 log.Information("Medida HP" + Convert.ToString(contaMedida + 1) + " iniciada");
                 txt = "\tMedida";
                 txt += Convert.ToString(contaMedida + 1);
@@ -466,16 +466,16 @@ namespace CONTROLADOR
                 { //verifica erro                        
                     log.Error("Erro - Foi enviada uma medida HP mas não houve repsosta.");
                     //verifica testador se está conectado
-                    int lgi2000conectado = 0;
+                    int resposta = TipoResposta.SEM_RESPOSTA;
                     for (int i = 0; i < 4; i++)
                     {
                         pai.comunicacao.pacoteEnviar[0] = ensaio.testador;
                         pai.comunicacao.pacoteEnviar[1] = (byte)'a';
-                        lgi2000conectado = pai.comunicacao.solicitaRespostaEquipamento(3);
-                        if (lgi2000conectado != 0) break;
+                        resposta = pai.comunicacao.solicitaRespostaEquipamento(3);
+                        if (resposta != TipoResposta.SEM_RESPOSTA) break;
                         Thread.Sleep(1000);
                     }
-                    if (lgi2000conectado == 0)
+                    if (resposta == TipoResposta.SEM_RESPOSTA)
                     {
                         MessageBox.Show("Houve um problema na comunicação com o equipamento. Código: H01.");
                         log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: H01.");
@@ -492,7 +492,7 @@ namespace CONTROLADOR
 
                 // ret starts at 1 so that the update and unlock branches are skipped on the first
                 // pass.
-                int ret = 1;
+                int ret = TipoResposta.ACK;
                 if (!erroComunicacao)
                 {
                     // Polling loop. It continues while the equipment answers 1 (waiting), 6
@@ -513,16 +513,16 @@ namespace CONTROLADOR
                                 log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: H02.");
                             }
                             pai.interrompeEnsaio = false;
-                            ret = 2; //coloca como erro
+                            ret = TipoResposta.ERRO; //coloca como erro
                             pai.comunicacao.codErroRecebido = 3; //medida interrompida
                             break;
                         }
 
-                        if (ret == 6)
+                        if (ret == TipoResposta.LEITURAS)
                         {
                             pai.painelIndicadorHP.atualiza(resultado, contaMedida);
                         }
-                        if (ret == 13)
+                        if (ret == TipoResposta.AGUARDA_DESBLOQUEIO)
                         {
                             // habilitaBtnInstrucao makes sure the unlock window is opened only
                             // once per wait and closed only if it was opened.
@@ -544,8 +544,8 @@ namespace CONTROLADOR
 
                         Thread.Sleep(400);
                         //vai indicar:  1 - estou aguardando retorno, 2 - houve um erro 5 - resultado apurado e sem erros
-                        ret = pai.comunicacao.solicitaRespostaHP(ensaio, resultado, contaMedida, ref imedida, 200);
-                    } while ((ret == 1) | (ret == 6) | (ret == 13));
+                        ret = pai.comunicacao.solicitaRespostaHP(ensaio, resultado, contaMedida, ref etapa, 200);
+                    } while ((ret == TipoResposta.ACK) | (ret == TipoResposta.LEITURAS) | (ret == TipoResposta.AGUARDA_DESBLOQUEIO));
                 }
 
                 // Closes the unlock window if the loop ended while it was still open.
@@ -553,7 +553,7 @@ namespace CONTROLADOR
                 Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = false; });
 
                 //Mostra resultado na caixa de texto
-                if (ret == 5)
+                if (ret == TipoResposta.RESULTADO_MEDIDA)
                 { //sem erro
                     // Verdict codes are 1 for above iMax, 2 for below iMin and 0 for inside the
                     // range, both limits included. For example, with a range of 0.5 to 10 mA, 12
@@ -578,17 +578,17 @@ namespace CONTROLADOR
                         textoSaida.BeginInvoke(delegado, txt, Color.Green);
                     log.Information("Medida HP" + Convert.ToString(contaMedida + 1) + " finalizada");
                 }
-                if (ret == 2)
+                if (ret == TipoResposta.ERRO)
                 { //erro
                     // codErroRecebido indexes msgsErro directly, so it must stay between 0 and 11.
                     // Entry 10 is blank.
                     txt = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(delegado, txt, Color.Red);
                     erroComunicacao = true;
-                    if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR ERRO-HP-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
+                    if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR ERRO-HP-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
 
                 }
-                if (ret == 0)
+                if (ret == TipoResposta.SEM_RESPOSTA)
                 { //estorou o timeout
                     MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: H03.");
                     log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: H03.");
@@ -653,7 +653,7 @@ namespace CONTROLADOR
             int contaMedida = 0;
             String txt;
             Boolean erroComunicacao = false;
-            Boolean medidaOk;
+            Boolean reprovacaoAceita;
             String tipoEnsaio;
             Boolean habilitaBtnInstrucao = false;
 
@@ -684,7 +684,7 @@ namespace CONTROLADOR
 
             while (contaMedida < ensaio.configGB.num_medidas)
             {
-                if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR GB " + (contaMedida + 1).ToString());
+                if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR GB " + (contaMedida + 1).ToString());
                 log.Information("Medida GB" + Convert.ToString(contaMedida + 1) + " iniciada");
                 txt = "\tMedida";
                 txt += Convert.ToString(contaMedida + 1);
@@ -718,7 +718,7 @@ namespace CONTROLADOR
                 {
                     // For testers 105 and 54 the relays are reset before each measurement that is
                     // confirmed by the operator.
-                    if ((ensaio.testador == 105) | (ensaio.testador == 54)) //reset só é válido para LGI2000 e LGI1800
+                    if ((ensaio.testador == Testador.T3581) | (ensaio.testador == Testador.TR3581)) //reset só é válido para LGI2000 e LGI1800
                         if (!pai.comunicacao.enviaResetReles(ensaio)) textoSaida.BeginInvoke(delegado, "Problema na reinicialização dos relés.", Color.Red);
                     pai.BeginInvoke(delegadoFormInstrucao, pai, "Ensaio de " + tipoEnsaio + " - Medida " + Convert.ToString(contaMedida + 1), ensaio.configGB.medidas[contaMedida].instrucao, ensaio.configGB.medidas[contaMedida].imagem); //form modeless
                     while (pai.continuaEnsaio == false) //aguarda a instrução ser confirmada pelo operador, pode estar habilitado o botão para instrução
@@ -730,7 +730,7 @@ namespace CONTROLADOR
                 }
 
                 erroComunicacao = false;
-                medidaOk = false;
+                reprovacaoAceita = false;
                 Thread.Sleep(500);
                 textoSaida.BeginInvoke(delegado, "\t\tRealizando Medida" + Convert.ToString(contaMedida + 1), Color.Black);
 
@@ -749,7 +749,7 @@ namespace CONTROLADOR
                 Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = true; });
                 //aguarda resultado na variavel global de resposta
                 resultado.resultadoGB.medidas[contaMedida] = new ResultadoMedidaGB();
-                int ret = 1;
+                int ret = TipoResposta.ACK;
                 if (!erroComunicacao)
                 {
                     do
@@ -763,16 +763,16 @@ namespace CONTROLADOR
                                 log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: G02.");
                             }
                             pai.interrompeEnsaio = false;
-                            ret = 2; //coloca como erro
+                            ret = TipoResposta.ERRO; //coloca como erro
                             pai.comunicacao.codErroRecebido = 3; //medida interrompida
                             break;
                         }
 
-                        if (ret == 6)
+                        if (ret == TipoResposta.LEITURAS)
                         {
                             pai.painelIndicadorGB.atualiza(resultado, contaMedida);
                         }
-                        if (ret == 13)
+                        if (ret == TipoResposta.AGUARDA_DESBLOQUEIO)
                         {
                             if (!habilitaBtnInstrucao)
                             {
@@ -793,7 +793,7 @@ namespace CONTROLADOR
                         //vai indicar:  1 - estou aguardando retorno, 2 - houve um erro 5 - resultado apurado e sem erros
                         ret = pai.comunicacao.solicitaRespostaGB(ensaio, resultado, contaMedida, 60);
 
-                    } while ((ret == 1) | (ret == 6) | (ret == 13));
+                    } while ((ret == TipoResposta.ACK) | (ret == TipoResposta.LEITURAS) | (ret == TipoResposta.AGUARDA_DESBLOQUEIO));
                 }
 
                 if (habilitaBtnInstrucao) pai.BeginInvoke(delegadoAguardaDesbloqueio, false); //desabilita o botão na tela
@@ -801,12 +801,12 @@ namespace CONTROLADOR
                 Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = false; });
 
                 //Mostra resultado na caixa de texto
-                if (ret == 2)
+                if (ret == TipoResposta.ERRO)
                 { //erro
                     txt = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(delegado, txt, Color.Red);
                     erroComunicacao = true;
-                    if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR ERRO-GB-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
+                    if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR ERRO-GB-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
 
                     //se reprovar aberto, força ensaio não executado
                     if (!ensaio.opcaoReprovaGbAberto)
@@ -821,26 +821,26 @@ namespace CONTROLADOR
                             if (!pai.medidaRefaz)
                             {
                                 erroComunicacao = false;
-                                ret = 5;
+                                ret = TipoResposta.RESULTADO_MEDIDA;
                                 resultado.resultadoGB.medidas[contaMedida].r = 65535;
                                 resultado.resultadoGB.medidas[contaMedida].i = 0;
-                                // medidaOk stops the ordinary redo prompt below from asking again
+                                // reprovacaoAceita stops the ordinary redo prompt below from asking again
                                 // about a failure the operator has just accepted.
-                                medidaOk = true; //ignora a não repetição depois do refazer
+                                reprovacaoAceita = true; //ignora a não repetição depois do refazer
                             }
                         }
                     }
                     else //se está configurado como reprova aberto, ignora o erro
                     {                        
                         erroComunicacao = false;
-                        ret = 5;
+                        ret = TipoResposta.RESULTADO_MEDIDA;
                         resultado.resultadoGB.medidas[contaMedida].r = 65535;
                         resultado.resultadoGB.medidas[contaMedida].i = 0;
-                        medidaOk = true; //ignora a não repetição depois do refazer
+                        reprovacaoAceita = true; //ignora a não repetição depois do refazer
                     }
 
                 }
-                if (ret == 5)
+                if (ret == TipoResposta.RESULTADO_MEDIDA)
                 { //sem erro
                     // The marker 65535 exceeds any r_max smaller than it. It then gives code 1 and
                     // is shown as "SUP".
@@ -850,7 +850,7 @@ namespace CONTROLADOR
                     txt += ":";
                     txt += Convert.ToString(resultado.resultadoGB.medidas[contaMedida].i);
                     // Tester 105 reports the test current in mA. The other testers report it in A.
-                    if (ensaio.testador == 105)
+                    if (ensaio.testador == Testador.T3581)
                         txt += "mA ";
                     else
                         txt += "A ";
@@ -864,7 +864,7 @@ namespace CONTROLADOR
                         textoSaida.BeginInvoke(delegado, txt, Color.Red);
                     log.Information("Medida GB" + Convert.ToString(contaMedida + 1) + " finalizada");
                 }
-                if (ret == 0)
+                if (ret == TipoResposta.SEM_RESPOSTA)
                 { //estorou o timeout
                     MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: G03.");
                     log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: G03.");
@@ -873,8 +873,8 @@ namespace CONTROLADOR
                     erroComunicacao = true;
                 }
 
-                // medidaOk skips this prompt for a forced open-circuit failure.
-                if (resultado.resultadoGB.medidas[contaMedida].resultado != 0 && erroComunicacao == false && ensaio.opcaoRefazerReprovadas && !medidaOk)
+                // reprovacaoAceita skips this prompt for a forced open-circuit failure.
+                if (resultado.resultadoGB.medidas[contaMedida].resultado != 0 && erroComunicacao == false && ensaio.opcaoRefazerReprovadas && !reprovacaoAceita)
                 {
                     FormRefazer formrefazer = new FormRefazer(pai); //medida reprovada, pergunta se quer refazer
                     formrefazer.ShowDialog();
@@ -900,7 +900,7 @@ namespace CONTROLADOR
                 }
 
             }
-            //coloca resultado do ensaio de groudbond como TRUE e verifica se teve medida com FALSE para depois indicar o res1 final
+            //coloca resultado do ensaio de groudbond como TRUE e verifica se teve medida com FALSE para depois indicar o resultado final
             resultado.resultadoGB.resultado = true;
             for (contaMedida = 0; contaMedida < ensaio.configGB.num_medidas; contaMedida++) if (resultado.resultadoGB.medidas[contaMedida].resultado != 0) resultado.resultadoGB.resultado = false;
 
@@ -939,7 +939,7 @@ namespace CONTROLADOR
 
             while (contaMedida < ensaio.configIR.num_medidas)
             {
-                if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR IR " + (contaMedida + 1).ToString());
+                if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR IR " + (contaMedida + 1).ToString());
                 log.Information("Medida IR" + Convert.ToString(contaMedida + 1) + " iniciada");
                 txt = "\tMedida";
                 txt += Convert.ToString(contaMedida + 1);
@@ -947,15 +947,15 @@ namespace CONTROLADOR
                 txt += ":";
                 // The measurement type text is only shown for testers 105 and 54. For the others
                 // the test voltage is appended after the limits instead.
-                if ((ensaio.testador == 105) || (ensaio.testador == 54)) //somente o LGI2000/LGI1800 suporta acessório que define o calculo da isolacao FxSxN
+                if ((ensaio.testador == Testador.T3581) || (ensaio.testador == Testador.TR3581)) //somente o LGI2000/LGI1800 suporta acessório que define o calculo da isolacao FxSxN
                 {
-                    if (ensaio.configIR.medidas[contaMedida].tipo == 0) txt += " Fase-Neutro para gabinete / "; else if (ensaio.configIR.medidas[contaMedida].tipo == 1) txt += " Fase-Neutro para parte aplicada / "; else txt += " Parte aplicada tipo F para gabinete / ";
+                    if (ensaio.configIR.medidas[contaMedida].tipo == IRTipo.F_N_PARA_GAB) txt += " Fase-Neutro para gabinete / "; else if (ensaio.configIR.medidas[contaMedida].tipo == IRTipo.F_N_PARA_PA) txt += " Fase-Neutro para parte aplicada / "; else txt += " Parte aplicada tipo F para gabinete / ";
                 }
                 txt = txt + Convert.ToString(ensaio.configIR.medidas[contaMedida].tempo) + "s / ";
                 // An r_max above 5000000 means there is no upper limit. Only the minimum is shown,
                 // and only the minimum is checked below.
-                if (ensaio.configIR.medidas[contaMedida].r_max <= 5000000) txt = txt + "resistência de " + Utils.RIR2string(ensaio.configIR.medidas[contaMedida].r_min) + " a " + Utils.RIR2string(ensaio.configIR.medidas[contaMedida].r_max); else txt = txt + "resistência acima de " + Utils.RIR2string(ensaio.configIR.medidas[contaMedida].r_min);
-                if ((ensaio.testador != 105) && (ensaio.testador != 54))
+                if (ensaio.configIR.medidas[contaMedida].r_max <= Constantes.IR_RMAX_MAX) txt = txt + "resistência de " + Utils.RIR2string(ensaio.configIR.medidas[contaMedida].r_min) + " a " + Utils.RIR2string(ensaio.configIR.medidas[contaMedida].r_max); else txt = txt + "resistência acima de " + Utils.RIR2string(ensaio.configIR.medidas[contaMedida].r_min);
+                if ((ensaio.testador != Testador.T3581) && (ensaio.testador != Testador.TR3581))
                     txt = txt + " / " + ensaio.configIR.medidas[contaMedida].tensao.ToString() + "V";
 
                 textoSaida.BeginInvoke(delegado, txt, Color.Black);
@@ -963,7 +963,7 @@ namespace CONTROLADOR
                 //pede confirmação para iniciar a medida caso nao seja uma medida automática e não foi pedida uma confirmação
                 if (!ensaio.configIR.medidas[contaMedida].inicio | erroComunicacao == true)
                 {
-                    if ((ensaio.testador == 105) | (ensaio.testador == 54)) //reset só é válido para LGI2000 e LGI1800
+                    if ((ensaio.testador == Testador.T3581) | (ensaio.testador == Testador.TR3581)) //reset só é válido para LGI2000 e LGI1800
                         if (!pai.comunicacao.enviaResetReles(ensaio)) textoSaida.BeginInvoke(delegado, "Problema na reinicialização dos relés.", Color.Red);
                     pai.BeginInvoke(delegadoFormInstrucao, pai, "Ensaio de resistência de isolação - Medida " + Convert.ToString(contaMedida + 1), ensaio.configIR.medidas[contaMedida].instrucao, ensaio.configIR.medidas[contaMedida].imagem); //form modeless
                     while (pai.continuaEnsaio == false) //aguarda a instrução ser confirmada pelo operador, pode estar habilitado o botão para instrução
@@ -993,7 +993,7 @@ namespace CONTROLADOR
                 Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = true; });
                 //aguarda resultado na variavel global de resposta
                 resultado.resultadoIR.medidas[contaMedida] = new ResultadoMedidaIR();
-                int ret = 1;
+                int ret = TipoResposta.ACK;
                 if (!erroComunicacao)
                 {
                     do
@@ -1007,18 +1007,18 @@ namespace CONTROLADOR
                                 log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: I02.");
                             }
                             pai.interrompeEnsaio = false;
-                            ret = 2; //coloca como erro
+                            ret = TipoResposta.ERRO; //coloca como erro
                             pai.comunicacao.codErroRecebido = 3; //medida interrompida                            
                             break;
                         }
 
-                        if (ret == 6)
+                        if (ret == TipoResposta.LEITURAS)
                         {
                             pai.painelIndicadorIR.atualiza(resultado, contaMedida);
                         }
 
                         //habilita o botão para instrução
-                        if (ret == 13)
+                        if (ret == TipoResposta.AGUARDA_DESBLOQUEIO)
                         {
                             if (!habilitaBtnInstrucao)
                             {
@@ -1042,7 +1042,7 @@ namespace CONTROLADOR
                         ret = pai.comunicacao.solicitaRespostaIR(ensaio, resultado, contaMedida, 200);
 
 
-                    } while ((ret == 1) | (ret == 6) | (ret == 13));
+                    } while ((ret == TipoResposta.ACK) | (ret == TipoResposta.LEITURAS) | (ret == TipoResposta.AGUARDA_DESBLOQUEIO));
                 }
 
                 if (habilitaBtnInstrucao) pai.BeginInvoke(delegadoAguardaDesbloqueio, false); //desabilita o botão na tela
@@ -1050,20 +1050,20 @@ namespace CONTROLADOR
                 Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = false; });
 
                 //Mostra resultado na caixa de texto
-                if (ret == 5)
+                if (ret == TipoResposta.RESULTADO_MEDIDA)
                 { //sem erro
                     // Below r_min gives 2. Above r_max gives 1, and this check is made only when
                     // the limit is active (5000000 or less). Because the upper check runs second,
                     // it wins if both apply.
                     resultado.resultadoIR.medidas[contaMedida].resultado = 0;
                     if (resultado.resultadoIR.medidas[contaMedida].r < ensaio.configIR.medidas[contaMedida].r_min) resultado.resultadoIR.medidas[contaMedida].resultado = 2;
-                    if (ensaio.configIR.medidas[contaMedida].r_max <= 5000000) if (resultado.resultadoIR.medidas[contaMedida].r > ensaio.configIR.medidas[contaMedida].r_max) resultado.resultadoIR.medidas[contaMedida].resultado = 1;
+                    if (ensaio.configIR.medidas[contaMedida].r_max <= Constantes.IR_RMAX_MAX) if (resultado.resultadoIR.medidas[contaMedida].r > ensaio.configIR.medidas[contaMedida].r_max) resultado.resultadoIR.medidas[contaMedida].resultado = 1;
 
                     txt = "\t\tResultado Medida";
                     txt += Convert.ToString(contaMedida + 1);
                     txt += ":";
                     txt += Utils.RIR2string(resultado.resultadoIR.medidas[contaMedida].r);
-                    if ((ensaio.testador != 105) && (ensaio.testador != 54))
+                    if ((ensaio.testador != Testador.T3581) && (ensaio.testador != Testador.TR3581))
                         txt = txt + " " + resultado.resultadoIR.medidas[contaMedida].v.ToString() + "V";
                     txt = txt + " " + IRResultado.texto[resultado.resultadoIR.medidas[contaMedida].resultado];
 
@@ -1074,14 +1074,14 @@ namespace CONTROLADOR
 
                     log.Information("Medida IR" + Convert.ToString(contaMedida + 1) + " finalizada");
                 }
-                if (ret == 2)
+                if (ret == TipoResposta.ERRO)
                 { //erro
                     txt = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(delegado, txt, Color.Red);
                     erroComunicacao = true;
-                    if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR ERRO-IR-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
+                    if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR ERRO-IR-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
                 }
-                if (ret == 0)
+                if (ret == TipoResposta.SEM_RESPOSTA)
                 { //estorou o timeout
                     MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: I03.");
                     log.Error("Erro - Houve um problema na comunicação com o equipamento.  Código: I03.");
@@ -1157,7 +1157,7 @@ namespace CONTROLADOR
             // Testers other than 105 and 54 need a valid supply-voltage reading before any leakage
             // measurement. If the reading fails, the whole run is cancelled by setting
             // cancelaEnsaio, so Inicia skips the later orders and reports the run as cancelled.
-            if ((ensaio.testador != 105) && (ensaio.testador != 54)) //LGI2000 e LGI1800 medem direto porem o AMP37XR requere uma medida prévia da tensão de alimentacao
+            if ((ensaio.testador != Testador.T3581) && (ensaio.testador != Testador.TR3581)) //LGI2000 e LGI1800 medem direto porem o AMP37XR requere uma medida prévia da tensão de alimentacao
             {
                 txt = "\tConfigurações: ";
                 txt += " Vmin=";
@@ -1176,14 +1176,14 @@ namespace CONTROLADOR
 
             while (contaMedida < ensaio.configLC.num_medidas)
             {
-                if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR LC " + (contaMedida + 1).ToString());
+                if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR LC " + (contaMedida + 1).ToString());
                 log.Information("Medida LC" + Convert.ToString(contaMedida + 1) + " iniciada");
                 txt = "\tMedida";
                 txt += Convert.ToString(contaMedida + 1);
                 if (!string.IsNullOrEmpty(ensaio.configLC.medidas[contaMedida].observacao)) txt = txt + " - " + ensaio.configLC.medidas[contaMedida].observacao;
                 txt += ":";
 
-                if ((ensaio.testador == 105) || (ensaio.testador == 54))
+                if ((ensaio.testador == Testador.T3581) || (ensaio.testador == Testador.TR3581))
                 {
                     // The numeric codes are not in order in this chain. For example, metodo 4 and
                     // 3 are tested out of sequence, and any value not listed falls through to the
@@ -1222,7 +1222,7 @@ namespace CONTROLADOR
                 //pede confirmação para iniciar a medida caso nao seja uma medida automática
                 if (!ensaio.configLC.medidas[contaMedida].inicio | erroComunicacao == true)
                 {
-                    if ((ensaio.testador == 105) | (ensaio.testador == 54)) //reset só é válido para LGI2000 e LGI1800
+                    if ((ensaio.testador == Testador.T3581) | (ensaio.testador == Testador.TR3581)) //reset só é válido para LGI2000 e LGI1800
                         if (!pai.comunicacao.enviaResetReles(ensaio)) textoSaida.BeginInvoke(delegado, "Problema na reinicialização dos relés.", Color.Red);
                     pai.BeginInvoke(delegadoFormInstrucao, pai, "Ensaio de corrente de fuga - Medida " + Convert.ToString(contaMedida + 1), ensaio.configLC.medidas[contaMedida].instrucao, ensaio.configLC.medidas[contaMedida].imagem); //form modeless
                     while (pai.continuaEnsaio == false) //aguarda a instrução ser confirmada pelo operador, pode estar habilitado o botão para instrução
@@ -1254,7 +1254,7 @@ namespace CONTROLADOR
                 resultado.resultadoLC.medidas[contaMedida] = new ResultadoMedidaLC();
                 // An extra half-second pause before polling, on top of the one before sending.
                 Thread.Sleep(500);
-                int ret = 1;
+                int ret = TipoResposta.ACK;
                 if (!erroComunicacao)
                 {
                     do
@@ -1268,18 +1268,18 @@ namespace CONTROLADOR
                                 log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: L02.");
                             }
                             pai.interrompeEnsaio = false;
-                            ret = 2; //coloca como erro
+                            ret = TipoResposta.ERRO; //coloca como erro
                             pai.comunicacao.codErroRecebido = 3; //medida interrompida                            
                             break;
                         }
 
-                        if (ret == 6)
+                        if (ret == TipoResposta.LEITURAS)
                         {
                             pai.painelIndicadorLC.atualiza(resultado, contaMedida);
                         }
 
                         //habilita o botão para instrução
-                        if (ret == 13)
+                        if (ret == TipoResposta.AGUARDA_DESBLOQUEIO)
                         {
                             if (!habilitaBtnInstrucao)
                             {
@@ -1301,7 +1301,7 @@ namespace CONTROLADOR
                         //vai indicar:  1 - estou aguardando retorno, 2 - houve um erro 5 - resultado apurado e sem erros
                         ret = pai.comunicacao.solicitaRespostaLC(ensaio, resultado, contaMedida, 140);
 
-                    } while ((ret == 1) | (ret == 6) | (ret == 13));
+                    } while ((ret == TipoResposta.ACK) | (ret == TipoResposta.LEITURAS) | (ret == TipoResposta.AGUARDA_DESBLOQUEIO));
                 }
 
                 if (habilitaBtnInstrucao) pai.BeginInvoke(delegadoAguardaDesbloqueio, false); //desabilita o botão na tela
@@ -1309,12 +1309,12 @@ namespace CONTROLADOR
                 Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = false; });
 
                 //Mostra resultado na caixa de texto
-                if (ret == 5)
+                if (ret == TipoResposta.RESULTADO_MEDIDA)
                 { //sem erro
                     txt = "\t\tResultado Medida";
                     txt += Convert.ToString(contaMedida + 1);
                     txt += ":";
-                    if ((ensaio.testador == 105) || (ensaio.testador == 54)) //LGI1800 e LGI2000 medem direto
+                    if ((ensaio.testador == Testador.T3581) || (ensaio.testador == Testador.TR3581)) //LGI1800 e LGI2000 medem direto
                     {
                         // For testers 105 and 54 a single leakage value is judged with the same
                         // 1/2/0 codes as HP. Above 5000 uA it is shown as "SUP".
@@ -1332,12 +1332,12 @@ namespace CONTROLADOR
                         // so the DC verdict wins. For example, AC above the maximum (1) with DC
                         // below the minimum (2) gives resultado 2.
                         resultado.resultadoLC.medidas[contaMedida].resultado = 0;
-                        if ((decimal)resultado.resultadoLC.medidas[contaMedida].ifugaCA > ensaio.configLC.medidas[contaMedida].CAmax)
+                        if (resultado.resultadoLC.medidas[contaMedida].ifugaCA > ensaio.configLC.medidas[contaMedida].CAmax)
                         {
                             resultado.resultadoLC.medidas[contaMedida].resultado = 1;
                             resultado.resultadoLC.medidas[contaMedida].resultadoCA = 1;
                         }
-                        else if ((decimal)resultado.resultadoLC.medidas[contaMedida].ifugaCA < ensaio.configLC.medidas[contaMedida].CAmin)
+                        else if (resultado.resultadoLC.medidas[contaMedida].ifugaCA < ensaio.configLC.medidas[contaMedida].CAmin)
                         {
                             resultado.resultadoLC.medidas[contaMedida].resultado = 2;
                             resultado.resultadoLC.medidas[contaMedida].resultadoCA = 2;
@@ -1347,12 +1347,12 @@ namespace CONTROLADOR
                             resultado.resultadoLC.medidas[contaMedida].resultadoCA = 0;
                         }
 
-                        if ((decimal)resultado.resultadoLC.medidas[contaMedida].ifugaCC > ensaio.configLC.medidas[contaMedida].CCmax)
+                        if (resultado.resultadoLC.medidas[contaMedida].ifugaCC > ensaio.configLC.medidas[contaMedida].CCmax)
                         {
                             resultado.resultadoLC.medidas[contaMedida].resultado = 1;
                             resultado.resultadoLC.medidas[contaMedida].resultadoCC = 1;
                         }
-                        else if ((decimal)resultado.resultadoLC.medidas[contaMedida].ifugaCC < ensaio.configLC.medidas[contaMedida].CCmin)
+                        else if (resultado.resultadoLC.medidas[contaMedida].ifugaCC < ensaio.configLC.medidas[contaMedida].CCmin)
                         {
                             resultado.resultadoLC.medidas[contaMedida].resultado = 2;
                             resultado.resultadoLC.medidas[contaMedida].resultadoCC = 2;
@@ -1384,14 +1384,14 @@ namespace CONTROLADOR
                     log.Information("Medida LC" + Convert.ToString(contaMedida + 1) + " finalizada");
 
                 }
-                if (ret == 2)
+                if (ret == TipoResposta.ERRO)
                 { //erro
                     txt = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(delegado, txt, Color.Red);
                     erroComunicacao = true;
-                    if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR ERRO-LC-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
+                    if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR ERRO-LC-" + pai.comunicacao.codErroRecebido.ToString() + " : " + msgsErro[pai.comunicacao.codErroRecebido]);
                 }
-                if (ret == 0)
+                if (ret == TipoResposta.SEM_RESPOSTA)
                 { //estorou o timeout
                     MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: L03.");
                     log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: L03.");
@@ -1427,7 +1427,7 @@ namespace CONTROLADOR
 
             // For testers other than 105 and 54 the relays are reset after the last measurement.
             // This removes the supply-measurement setup.
-            if ((ensaio.testador != 105) && (ensaio.testador != 54)) //AMP37xr executa um rele Zero no final para retirar a medida de alimentção
+            if ((ensaio.testador != Testador.T3581) && (ensaio.testador != Testador.TR3581)) //AMP37xr executa um rele Zero no final para retirar a medida de alimentção
             {
                 Thread.Sleep(50);
                 if (!pai.comunicacao.enviaResetReles(ensaio)) textoSaida.BeginInvoke(delegado, "Problema na reinicialização dos relés.", Color.Red);
@@ -1493,7 +1493,7 @@ namespace CONTROLADOR
                 Thread.Sleep(500);
 
                 // ret starts at 0, so a value not replaced by the poll is handled as a timeout.
-                int ret = 0;
+                int ret = TipoResposta.SEM_RESPOSTA;
 
                 if (!erroComunicacao)
                 {
@@ -1508,7 +1508,7 @@ namespace CONTROLADOR
                                 log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: L02.");
                             }
                             pai.interrompeEnsaio = false;
-                            ret = 2; //coloca como erro
+                            ret = TipoResposta.ERRO; //coloca como erro
                             pai.comunicacao.codErroRecebido = 3; //medida interrompida
                             break;
                         }
@@ -1517,13 +1517,13 @@ namespace CONTROLADOR
                         //vai indicar:  1 - estou aguardando retorno, 2 - houve um erro 5 - resultado apurado e sem erros
                         ret = pai.comunicacao.solicitaRespostaLCVAlim(ensaio, resultado, 3);
 
-                    } while ((ret == 1) | (ret == 6));
+                    } while ((ret == TipoResposta.ACK) | (ret == TipoResposta.LEITURAS));
                 }
 
                 Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = false; });
 
                 //Mostra resultado na caixa de texto
-                if (ret == 5)
+                if (ret == TipoResposta.RESULTADO_MEDIDA)
                 { //sem erro
                     pai.painelIndicadorLC.atualizaVAlim(resultado);
 
@@ -1566,13 +1566,13 @@ namespace CONTROLADOR
                     }
                     log.Information("Medida LC alimentação finalizada");
                 }
-                if (ret == 2)
+                if (ret == TipoResposta.ERRO)
                 { //erro
                     txt = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                     textoSaida.BeginInvoke(delegado, txt, Color.Red);
                     return false;
                 }
-                if (ret == 0)
+                if (ret == TipoResposta.SEM_RESPOSTA)
                 { //estorou o timeout
                     MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: L03.");
                     log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: L03.");
@@ -1593,7 +1593,7 @@ namespace CONTROLADOR
             int contaMedida = 0;
             String txt;
             Boolean erroComunicacao = false;
-            Boolean aceitaErro = false;
+            Boolean pulaEnsaioTF = false;
 
             // Resume path, same rules as in the HP test.
             if (parcialRetomando)
@@ -1619,14 +1619,13 @@ namespace CONTROLADOR
                     || (ensaio.ordemIR > 0 && ensaio.ordemIR < ensaio.ordemTF && !resultado.resultadoIR.resultado)
                     || (ensaio.ordemLC > 0 && ensaio.ordemLC < ensaio.ordemTF && !resultado.resultadoLC.resultado)))
             {
-                MessageBoxButtons botoesAviso = MessageBoxButtons.OKCancel;
-                DialogResult resultadoAviso = MessageBox.Show("Uma ou mais medidas anteriores reprovaram. Deseja executar o ensaio funcional?", "Atenção", botoesAviso, MessageBoxIcon.Warning);
-                // aceitaErro is true when the operator chose Cancel, meaning the functional test
+                DialogResult resultadoAviso = MessageBox.Show("Uma ou mais medidas anteriores reprovaram. Deseja executar o ensaio funcional?", "Atenção", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+                // pulaEnsaioTF is true when the operator chose Cancel, meaning the functional test
                 // is skipped.
                 if (resultadoAviso == DialogResult.OK)
-                    aceitaErro = false;
+                    pulaEnsaioTF = false;
                 else
-                    aceitaErro = true;
+                    pulaEnsaioTF = true;
             }
 
             while (contaMedida < ensaio.configTF.num_medidas)
@@ -1635,7 +1634,7 @@ namespace CONTROLADOR
                 // and is saved to the checkpoint. The functional test therefore fails without the
                 // equipment being driven. This writes into the existing entries of
                 // resultadoTF.medidas, so they must already exist.
-                if (aceitaErro)
+                if (pulaEnsaioTF)
                 { //medida não permitida devido a uma medida anterior reprovada
                     log.Information("Medida TF" + Convert.ToString(contaMedida + 1) + " não foi executada por reprovação anterior");
                     textoSaida.BeginInvoke(delegado, "Medida TF" + Convert.ToString(contaMedida + 1) + " não foi executada por reprovação anterior", Color.Red);
@@ -1652,19 +1651,19 @@ namespace CONTROLADOR
                 }
                 else
                 {
-                    if (pai.cfgInicio == 1) pai.clipboardEnvia("#CONTROLADOR TF " + (contaMedida + 1).ToString());
+                    if (pai.cfgInicio == CfgInicio.REMOTO) pai.clipboardEnvia("#CONTROLADOR TF " + (contaMedida + 1).ToString());
                     log.Information("Medida TF" + Convert.ToString(contaMedida + 1) + " iniciada");
                     txt = "\tMedida";
                     txt += Convert.ToString(contaMedida + 1);
                     if (!string.IsNullOrEmpty(ensaio.configTF.medidas[contaMedida].observacao)) txt = txt + " - " + ensaio.configTF.medidas[contaMedida].observacao;
                     txt += ":";
-                    if ((ensaio.testador == 105) || (ensaio.testador == 54)) //LGI2000 tem UAC, imax e tempo
+                    if ((ensaio.testador == Testador.T3581) || (ensaio.testador == Testador.TR3581)) //LGI2000 tem UAC, imax e tempo
                     {
                         txt = txt + ensaio.configTF.medidas[contaMedida].v_min.ToString() + "V a " + ensaio.configTF.medidas[contaMedida].v_max.ToString() + "V / ";
                         // formaControle 1 shows current limits. Any other value shows
                         // apparent-power limits, which are the ones checked when formaControle is
                         // 0.
-                        if (ensaio.configTF.formaControle == 1)
+                        if (ensaio.configTF.formaControle == TFFormaControle.CORRENTE)
                             txt = txt + ensaio.configTF.medidas[contaMedida].i_min.ToString() + "A a " + ensaio.configTF.medidas[contaMedida].i_max.ToString() + "A / ";
                         else
                             txt = txt + ensaio.configTF.medidas[contaMedida].p_min.ToString() + "VA a " + ensaio.configTF.medidas[contaMedida].p_max.ToString() + "VA / ";
@@ -1685,7 +1684,7 @@ namespace CONTROLADOR
                     //pede confirmação para iniciar a medida caso nao seja uma medida automática e não foi pedida uma confirmação
                     if (!ensaio.configTF.medidas[contaMedida].inicio | erroComunicacao == true)
                     {
-                        if ((ensaio.testador == 105) | (ensaio.testador == 54)) //reset só é válido para LGI2000 e LGI1800
+                        if ((ensaio.testador == Testador.T3581) | (ensaio.testador == Testador.TR3581)) //reset só é válido para LGI2000 e LGI1800
                             if (!pai.comunicacao.enviaResetReles(ensaio)) textoSaida.BeginInvoke(delegado, "Problema na reinicialização dos relés.", Color.Red);
                         pai.BeginInvoke(delegadoFormInstrucao, pai, "Ensaio funcional - Medida " + Convert.ToString(contaMedida + 1), ensaio.configTF.medidas[contaMedida].instrucao, ensaio.configTF.medidas[contaMedida].imagem); //form modeless
                         while (pai.continuaEnsaio == false) //aguarda o botao ok ser pressionado
@@ -1715,7 +1714,7 @@ namespace CONTROLADOR
                     //aguarda resultado na variavel global de resposta
                     resultado.resultadoTF.medidas[contaMedida] = new ResultadoMedidaTF();
 
-                    int ret = 1;
+                    int ret = TipoResposta.ACK;
                     if (!erroComunicacao)
                     {
                         do
@@ -1729,12 +1728,12 @@ namespace CONTROLADOR
                                     log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: T02.");
                                 }
                                 pai.interrompeEnsaio = false;
-                                ret = 2; //coloca como erro
+                                ret = TipoResposta.ERRO; //coloca como erro
                                 pai.comunicacao.codErroRecebido = 3; //medida interrompida                                
                                 break;
                             }
 
-                            if (ret == 6)
+                            if (ret == TipoResposta.LEITURAS)
                             {
                                 pai.painelIndicadorTF.atualiza(resultado, contaMedida);
                             }
@@ -1743,13 +1742,13 @@ namespace CONTROLADOR
                             //vai indicar:  1 - estou aguardando retorno, 2 - houve um erro 5 - resultado apurado e sem erros
                             ret = pai.comunicacao.solicitaRespostaTF(ensaio, resultado, contaMedida, 60);
 
-                        } while ((ret == 1) | (ret == 6));
+                        } while ((ret == TipoResposta.ACK) | (ret == TipoResposta.LEITURAS));
                     }
 
                     Utils.SynchronizedInvoke(pai.btnStop, () => { pai.btnStop.Enabled = false; });
 
                     //Mostra resultado na caixa de texto
-                    if (ret == 5)
+                    if (ret == TipoResposta.RESULTADO_MEDIDA)
                     { //sem erro
                         resultado.resultadoTF.medidas[contaMedida].resultado = 0;
                         // Voltage is checked first. A current or power check that follows
@@ -1757,10 +1756,10 @@ namespace CONTROLADOR
                         if (resultado.resultadoTF.medidas[contaMedida].v > ensaio.configTF.medidas[contaMedida].v_max) resultado.resultadoTF.medidas[contaMedida].resultado = 1; else if (resultado.resultadoTF.medidas[contaMedida].v < ensaio.configTF.medidas[contaMedida].v_min) resultado.resultadoTF.medidas[contaMedida].resultado = 2;
 
                         // This branch reads resultado.testador rather than ensaio.testador.
-                        if ((resultado.testador == 105) || (resultado.testador == 54))
+                        if ((resultado.testador == Testador.T3581) || (resultado.testador == Testador.TR3581))
                         {
 
-                            if (ensaio.configTF.formaControle == 0)
+                            if (ensaio.configTF.formaControle == TFFormaControle.POTENCIA)
                             {
                                 // For these testers i_p holds the apparent power when
                                 // formaControle is 0 (codes 5 and 6) and the current otherwise
@@ -1787,9 +1786,9 @@ namespace CONTROLADOR
                         txt += Convert.ToString(contaMedida + 1);
                         txt += ":";
                         txt = txt + resultado.resultadoTF.medidas[contaMedida].v.ToString("F1") + "V ";
-                        if ((resultado.testador == 105) || (resultado.testador == 54))
+                        if ((resultado.testador == Testador.T3581) || (resultado.testador == Testador.TR3581))
                         {
-                            if (ensaio.configTF.formaControle == 0)
+                            if (ensaio.configTF.formaControle == TFFormaControle.POTENCIA)
                                 txt = txt + resultado.resultadoTF.medidas[contaMedida].i_p.ToString("F0") + "VA ";
                             else
                                 txt = txt + resultado.resultadoTF.medidas[contaMedida].i_p.ToString("F3") + "A ";
@@ -1809,13 +1808,13 @@ namespace CONTROLADOR
                         log.Information("Medida TF" + Convert.ToString(contaMedida + 1) + " finalizada");
                     }
                     // Unlike the other tests, a TF error is not sent to the clipboard.
-                    if (ret == 2)
+                    if (ret == TipoResposta.ERRO)
                     { //erro
                         txt = "\t\t" + msgsErro[pai.comunicacao.codErroRecebido];
                         textoSaida.BeginInvoke(delegado, txt, Color.Red);
                         erroComunicacao = true;
                     }
-                    if (ret == 0)
+                    if (ret == TipoResposta.SEM_RESPOSTA)
                     { //estorou o timeout
                         MessageBox.Show("Houve um problema na comunicação com o equipamento.  Código: T03.");
                         log.Error("Erro - Houve um problema na comunicação com o equipamento. Código: T03.");
@@ -1873,28 +1872,28 @@ namespace CONTROLADOR
 
             do
             {
-                if (ensaio.gravacaoResultados.opcaoGravacao == 2)
+                if (ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.PDF_ID)
                 {
                     ResultadoPDF resultpdf = new ResultadoPDF(pai, ensaio, resultado);
                     arquivoGerado = resultpdf.gravaResultadoPDF();
                 }
 
-                if (ensaio.gravacaoResultados.opcaoGravacao == 6)
+                if (ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.EXCEL_ID)
                 {
                     ResultadoExcel resultexcel = new ResultadoExcel(ensaio, resultado);
                     arquivoGerado = resultexcel.gravaResultado();
                 }
 
-                if (ensaio.gravacaoResultados.opcaoGravacao == 1 || ensaio.gravacaoResultados.opcaoGravacao == 4)
+                if (ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.TXT_ID || ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.TXT_UNICO)
                 {
-                    ResultadoTXT resultadtxt = new ResultadoTXT(pai, ensaio, resultado);
-                    arquivoGerado = resultadtxt.gravaResultadoTXT(ensaio.gravacaoResultados.opcaoGravacao == 4, ensaio.gravacaoResultados.arquivoResultados);
+                    ResultadoTXT resultadotxt = new ResultadoTXT(pai, ensaio, resultado);
+                    arquivoGerado = resultadotxt.gravaResultadoTXT(ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.TXT_UNICO, ensaio.gravacaoResultados.arquivoResultados);
                 }
 
-                if (ensaio.gravacaoResultados.opcaoGravacao == 3 || ensaio.gravacaoResultados.opcaoGravacao == 5)
+                if (ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.CSV_ID || ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.CSV_UNICO)
                 {
                     ResultadoCSV resultadocsv = new ResultadoCSV(pai, ensaio, resultado);
-                    arquivoGerado = resultadocsv.gravaResultadoCSV(ensaio.gravacaoResultados.opcaoGravacao == 5, ensaio.gravacaoResultados.arquivoResultados);
+                    arquivoGerado = resultadocsv.gravaResultadoCSV(ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.CSV_UNICO, ensaio.gravacaoResultados.arquivoResultados);
                 }
 
                 // Any other opcaoGravacao value leaves arquivoGerado null and also takes this
@@ -2005,23 +2004,23 @@ namespace CONTROLADOR
         public void streamDebugUSB()
         {
             EscreveDelegate delegado = new EscreveDelegate(escreve);
-            UInt16 d1 = 0;
-            UInt16 d2 = 0;
-            UInt16 d3 = 0;
-            UInt16 d4 = 0;
-            UInt16 d5 = 0;
+            UInt16 rx0 = 0;
+            UInt16 rx1 = 0;
+            UInt16 rx2 = 0;
+            UInt16 dezena = 0;
+            UInt16 unidade = 0;
             String txt;
 
             while (pai.cancelaEnsaio == false)
             {
                 for (int i = 0; i < 100; i++)
                 {
-                    d4 = (ushort)(i / 10);
-                    d5 = (ushort)(i % 10);
-                    txt = "Enviado: " + d4.ToString() + d5.ToString();
-                    pai.comunicacao.pacoteDebug(d4, d5, ref d1, ref d2, ref d3);
+                    dezena = (ushort)(i / 10);
+                    unidade = (ushort)(i % 10);
+                    txt = "Enviado: " + dezena.ToString() + unidade.ToString();
+                    pai.comunicacao.pacoteDebug(dezena, unidade, ref rx0, ref rx1, ref rx2);
                     textoSaida.BeginInvoke(delegado, txt, Color.Black);
-                    txt = "Recebido: " + d2.ToString() + d3.ToString();
+                    txt = "Recebido: " + rx1.ToString() + rx2.ToString();
                     textoSaida.BeginInvoke(delegado, txt, Color.Black);
                     Thread.Sleep(300);
                     if (pai.cancelaEnsaio) break;

@@ -178,7 +178,7 @@ namespace Testes
                     modelo.SaveAs("modelo.xlsx");
                 }
                 ensaio.gravacaoResultados.arquivoModeloExcel = "modelo.xlsx";
-                string arquivo = new ResultadoExcel(ensaio, resultado(form, ensaio, "PECA-1")).gravaResultado();
+                string arquivo = new ResultadoExcel(ensaio, resultado(form, ensaio, "PECA-1")).gravaResultadoExcel();
 
                 Assert.Equal(Path.Combine("resultados", "PECA-1.xlsx"), arquivo);
                 using (XLWorkbook livro = new XLWorkbook(arquivo))
@@ -233,7 +233,7 @@ namespace Testes
                 Assert.Null(new ResultadoTXT(form, ensaio, r).gravaResultadoTXT(false, ""));
                 Assert.Null(new ResultadoCSV(form, ensaio, r).gravaResultadoCSV(true, Path.Combine(amb.pasta, "arquivo", "todos.csv")));
                 Assert.Null(new ResultadoPDF(form, ensaio, r).gravaResultadoPDF());
-                Assert.Null(new ResultadoExcel(ensaio, r).gravaResultado());
+                Assert.Null(new ResultadoExcel(ensaio, r).gravaResultadoExcel());
 
                 // o arquivo que não pode ser gravado: uma pasta com o nome dele
                 ensaio.gravacaoResultados.diretorioResultados = "";
@@ -242,7 +242,7 @@ namespace Testes
                 Assert.Null(new ResultadoTXT(form, ensaio, r).gravaResultadoTXT(true, Path.Combine("resultados", "PECA-1.txt")));
                 Assert.Null(new ResultadoCSV(form, ensaio, r).gravaResultadoCSV(false, ""));
                 Assert.Null(new ResultadoPDF(form, ensaio, r).gravaResultadoPDF());
-                Assert.Null(new ResultadoExcel(ensaio, r).gravaResultado());
+                Assert.Null(new ResultadoExcel(ensaio, r).gravaResultadoExcel());
             }
         }
     }

@@ -106,10 +106,10 @@ namespace CONTROLADOR
         /// Lê ordem, quant e as medidas de uma seção ensaioXX. Cada medida vai para a posição do seu
         /// numero, como nos carregadores do editor.
         /// </summary>
-        private T[] carregaSecao<T>(XmlDocument doc, string ensaio, string medida, out int ordem) where T : Medida, new()
+        private T[] carregaSecao<T>(XmlDocument doc, string tagEnsaio, string tagMedida, out int ordem) where T : Medida, new()
         {
-            string secao = "/configEnsaio/" + ensaio;
-            string caminho = secao + "/" + medida;
+            string secao = "/configEnsaio/" + tagEnsaio;
+            string caminho = secao + "/" + tagMedida;
             ordem = Utils.XMLextraiInt(doc, secao + "/ordem", 0, 0);
             int quant = (ordem == 0) ? 0 : Utils.XMLextraiInt(doc, secao + "/quant", 0, 0);
             T[] medidas = new T[quant];

@@ -1881,7 +1881,7 @@ namespace CONTROLADOR
                 if (ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.EXCEL_ID)
                 {
                     ResultadoExcel resultexcel = new ResultadoExcel(ensaio, resultado);
-                    arquivoGerado = resultexcel.gravaResultado();
+                    arquivoGerado = resultexcel.gravaResultadoExcel();
                 }
 
                 if (ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.TXT_ID || ensaio.gravacaoResultados.opcaoGravacao == TipoOpcaoGravacao.TXT_UNICO)

@@ -273,7 +273,7 @@ namespace CONTROLADOR
         private EnsaioRelatorio ensaioGB()
         {
             EnsaioRelatorio e = new EnsaioRelatorio("GB", hg371() ? "Ensaio de continuidade de aterramento" : "Ensaio de resistência de aterramento");
-            string unidade = (resultado.testador == 105) ? "mA" : "A";
+            string unidade = (resultado.testador == Testador.T3581) ? "mA" : "A";
             for (int i = 0; i < resultado.resultadoGB.quantMedidas; i++)
             {
                 ResultadoMedidaGB r = resultado.resultadoGB.medidas[i];

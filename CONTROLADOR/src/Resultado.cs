@@ -77,9 +77,8 @@ namespace CONTROLADOR
             temperaturaPreenchido = _form1.temperaturaPreenchida;
             umidadePreenchido = _form1.umidadePreenchida;
 
-            data = default(DateTime);
             // Timestamp of when the record is created, not when the test finishes.
-            data = Convert.ToDateTime(DateTime.Now);
+            data = DateTime.Now;
 
             dadosTestador = _form1.config.dadosTestador;
             dadosCliente = _form1.config.dadosCliente;
@@ -138,8 +137,8 @@ namespace CONTROLADOR
                 dadosTestador.mostrarRelatorio = true;
             }
 
-            if (_form1.testadorModelo == 105) resultadoEEPROMExtraiLGI2000(_form1, buffer);
-            else if (_form1.testadorModelo == 54) resultadoEEPROMExtraiLGI3000(_form1, buffer);
+            if (_form1.testadorModelo == Testador.T3581) resultadoEEPROMExtraiLGI2000(_form1, buffer);
+            else if (_form1.testadorModelo == Testador.TR3581) resultadoEEPROMExtraiLGI3000(_form1, buffer);
             else if (_form1.testadorModelo == 51 || _form1.testadorModelo == 116 || _form1.testadorModelo == 56) resultadoEEPROMExtraiHG371(_form1, buffer);
             else resultadoEEPROMExtraiHGI7000(_form1, buffer);
         }
@@ -175,10 +174,10 @@ namespace CONTROLADOR
             m = buffer[p++];
             // Year is stored as an offset from 2000, as in the HG371 and HGI7000 layouts. A zero
             // month or day would make the DateTime constructor throw, so each is forced to 1.
-            tam = 2000 + buffer[p++]; int ano = tam;
+            int ano = 2000 + buffer[p++];
             h = buffer[p++];
             int min = buffer[p++];
-            tam = buffer[p++]; int s = tam;
+            int s = buffer[p++];
             if (ano == 0) ano = 1;
             if (m == 0) m = 1;
             if (d == 0) d = 1;
@@ -194,73 +193,73 @@ namespace CONTROLADOR
             Array.Copy(buffer, p, vReferencia, 0, 10);
             referencia = new string(vReferencia);
             p += 10;
-            int num;
+            int valor;
             p++;
             quantMedidas = LGI2000_EEPROM_LC_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
+                valor = buffer[p++];
                 // 16-bit little-endian value, for example bytes 0x34 and 0x12 give 0x1234 = 4660.
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifuga = num;
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifuga = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].resultado = valor;
             }
             p++;
             quantMedidas = LGI2000_EEPROM_GB_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = valor;
             }
             p++;
-            uint num32;
+            uint valor32;
             quantMedidas = LGI2000_EEPROM_IR_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
                 // Insulation resistance is 32-bit little-endian and is the only field wide enough
                 // to need it.
-                num32 = buffer[p++];
-                num32 += (uint)buffer[p++] << 8;
-                num32 += (uint)buffer[p++] << 16;
-                num32 += (uint)buffer[p++] << 24;
-                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].r = num32;
+                valor32 = buffer[p++];
+                valor32 += (uint)buffer[p++] << 8;
+                valor32 += (uint)buffer[p++] << 16;
+                valor32 += (uint)buffer[p++] << 24;
+                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].r = valor32;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].resultado = valor;
             }
             p++;
             quantMedidas = LGI2000_EEPROM_TF_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].v = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].v = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
                 if (i < resultadoTF.quantMedidas)
                 {
-                    resultadoTF.medidas[i].i_p = num;
+                    resultadoTF.medidas[i].i_p = valor;
                     // In current-control mode the stored value is scaled down by 1000, for example
                     // 2500 becomes 2.5; in power mode it is kept raw.
                     if (resultadoTF.formaControle == TFFormaControle.CORRENTE) resultadoTF.medidas[i].i_p /= 1000.0;
@@ -268,8 +267,8 @@ namespace CONTROLADOR
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].resultado = valor;
             }
 
             tipoEquipamento = "";
@@ -304,10 +303,10 @@ namespace CONTROLADOR
             resultadoFinal = (buffer[p++] == 1);
             d = buffer[p++];
             m = buffer[p++];
-            tam = 2000 + buffer[p++]; int ano = tam;
+            int ano = 2000 + buffer[p++];
             h = buffer[p++];
             int min = buffer[p++];
-            tam = buffer[p++]; int s = tam;
+            int s = buffer[p++];
             if (ano == 0) ano = 1;
             if (m == 0) m = 1;
             if (d == 0) d = 1;
@@ -322,77 +321,77 @@ namespace CONTROLADOR
             Array.Copy(buffer, p, vReferencia, 0, 10);
             referencia = new string(vReferencia);
             p += 10;
-            int num;
+            int valor;
             quantMedidas = LGI3000_EEPROM_LC_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifuga = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifuga = valor;
             }
             quantMedidas = LGI3000_EEPROM_GB_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = valor;
             }
             quantMedidas = LGI3000_EEPROM_TF_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].v = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].v = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
                 if (i < resultadoTF.quantMedidas)
                 {
-                    resultadoTF.medidas[i].i_p = num;
+                    resultadoTF.medidas[i].i_p = valor;
                     if (resultadoTF.formaControle == TFFormaControle.CORRENTE) resultadoTF.medidas[i].i_p /= 1000.0;
                 }
             }
-            uint num32;
+            uint valor32;
             quantMedidas = LGI3000_EEPROM_IR_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num32 = buffer[p++];
-                num32 += (uint)buffer[p++] << 8;
-                num32 += (uint)buffer[p++] << 16;
-                num32 += (uint)buffer[p++] << 24;
-                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].r = num32;
+                valor32 = buffer[p++];
+                valor32 += (uint)buffer[p++] << 8;
+                valor32 += (uint)buffer[p++] << 16;
+                valor32 += (uint)buffer[p++] << 24;
+                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].r = valor32;
             }
             quantMedidas = LGI3000_EEPROM_LC_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].resultado = valor;
             }
             quantMedidas = LGI3000_EEPROM_GB_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = valor;
             }
             quantMedidas = LGI3000_EEPROM_IR_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].resultado = valor;
             }
             quantMedidas = LGI3000_EEPROM_TF_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoTF.quantMedidas) resultadoTF.medidas[i].resultado = valor;
             }
             tipoEquipamento = "";
             arquivoEnsaio = "";
@@ -421,10 +420,10 @@ namespace CONTROLADOR
             m = buffer[p++];
             // Year is stored as an offset from 2000, for example 24 gives 2024; the year is never
             // zero, so only month and day are forced to 1.
-            tam = 2000 + buffer[p++]; int ano = tam;
+            int ano = 2000 + buffer[p++];
             h = buffer[p++];
             int min = buffer[p++];
-            tam = buffer[p++]; int s = tam;
+            int s = buffer[p++];
             if (m == 0) m = 1;
             if (d == 0) d = 1;
             data = new DateTime(ano, m, d, h, min, s);
@@ -440,45 +439,45 @@ namespace CONTROLADOR
             // Two bytes are skipped after the reference, the extra one in the step itself and one
             // more on the next line.
             p += (tam + 1);
-            int num;
+            int valor;
             p++;
             quantMedidas = HG371_EEPROM_HP_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].v = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].v = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
                 // Current is stored in tenths, for example 153 gives 15.3.
-                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].i = num / 10.0;
+                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].i = valor / 10.0;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].resultado = valor;
             }
             p++;
             quantMedidas = HG371_EEPROM_GB_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = num / 10.0;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = valor / 10.0;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = num;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                num = buffer[p++];
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = num;
+                valor = buffer[p++];
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = valor;
             }
 
             if (buffer[p++] != 0)
@@ -488,23 +487,21 @@ namespace CONTROLADOR
                 ordemTF = ordemHP + ordemGB + 1;
                 if (ordemTF > 3) ordemTF = 3;
                 resultadoTF = new ResultadoTF(1);
-                ushort _num;
-                _num = buffer[p++];
-                _num += (ushort)(buffer[p++] << 8);
-                resultadoTF.medidas[0].v = _num / 10.0;
-                _num = buffer[p++];
-                _num += (ushort)(buffer[p++] << 8);
-                resultadoTF.medidas[0].i = _num / 1000.0;
+                ushort valor16;
+                valor16 = buffer[p++];
+                valor16 += (ushort)(buffer[p++] << 8);
+                resultadoTF.medidas[0].v = valor16 / 10.0;
+                valor16 = buffer[p++];
+                valor16 += (ushort)(buffer[p++] << 8);
+                resultadoTF.medidas[0].i = valor16 / 1000.0;
                 resultadoTF.medidas[0].pap = buffer[p++];
                 // Apparent and active power are signed 16-bit values.
                 resultadoTF.medidas[0].pap += (short)(buffer[p++] << 8);
                 resultadoTF.medidas[0].pat = buffer[p++];
                 resultadoTF.medidas[0].pat += (short)(buffer[p++] << 8);
-                sbyte _pf;
                 // The power factor byte is signed and in hundredths, for example 0xA6 gives -90,
                 // which becomes -0.90.
-                _pf = (sbyte)buffer[p++];
-                resultadoTF.medidas[0].fp = _pf;
+                resultadoTF.medidas[0].fp = (sbyte)buffer[p++];
                 resultadoTF.medidas[0].fp = resultadoTF.medidas[0].fp / 100.0;
                 resultadoTF.medidas[0].resultado = buffer[p++];
             }
@@ -559,10 +556,10 @@ namespace CONTROLADOR
             resultadoFinal = (buffer[p++] == 1);
             d = buffer[p++];
             m = buffer[p++];
-            tam = buffer[p++] + 2000; int ano = tam;
+            int ano = buffer[p++] + 2000;
             h = buffer[p++];
             int min = buffer[p++];
-            tam = buffer[p++]; int s = tam;
+            int s = buffer[p++];
             if (m == 0) m = 1;
             if (d == 0) d = 1;
             data = new DateTime(ano, m, d, h, min, s);
@@ -580,96 +577,96 @@ namespace CONTROLADOR
             quantMedidas = HGI7000_EEPROM_HP_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].v = num;
+                int valor;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].v = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
+                int valor;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
                 // Hipot current is stored in thousandths here, unlike HG371, for example 1234
                 // gives 1.234.
-                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].i = num / 1000.0;
+                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].i = valor / 1000.0;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].resultado = num;
+                int valor;
+                valor = buffer[p++];
+                if (i < resultadoHP.quantMedidas) resultadoHP.medidas[i].resultado = valor;
             }
             quantMedidas = HGI7000_EEPROM_GB_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = num / 10.0;
+                int valor;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].i = valor / 10.0;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = num;
+                int valor;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].r = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = num;
+                int valor;
+                valor = buffer[p++];
+                if (i < resultadoGB.quantMedidas) resultadoGB.medidas[i].resultado = valor;
             }
             quantMedidas = HGI7000_EEPROM_LC_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifugaCA = num;
+                int valor;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifugaCA = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifugaCC = num;
+                int valor;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoLC.quantMedidas) resultadoLC.medidas[i].ifugaCC = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
+                int valor;
+                valor = buffer[p++];
                 if (i < resultadoLC.quantMedidas)
                 {
                     // One byte holds both leakage verdicts: the low nibble is AC and the high
                     // nibble is DC, for example 0x21 gives AC 1 and DC 2.
-                    resultadoLC.medidas[i].resultadoCA = (byte)(num & 0x0f);
-                    resultadoLC.medidas[i].resultadoCC = (byte)(num >> 4);
+                    resultadoLC.medidas[i].resultadoCA = valor & 0x0f;
+                    resultadoLC.medidas[i].resultadoCC = valor >> 4;
                 }
             }
             quantMedidas = HGI7000_EEPROM_IR_MEDIDAS_POR_ENSAIO;
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                num += (ushort)(buffer[p++] << 8);
-                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].v = num;
+                int valor;
+                valor = buffer[p++];
+                valor += (ushort)(buffer[p++] << 8);
+                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].v = valor;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                uint num;
-                num = buffer[p++];
-                num += (uint)buffer[p++] << 8;
-                num += (uint)buffer[p++] << 16;
-                num += (uint)buffer[p++] << 24;
-                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].r = num;
+                uint valor32;
+                valor32 = buffer[p++];
+                valor32 += (uint)buffer[p++] << 8;
+                valor32 += (uint)buffer[p++] << 16;
+                valor32 += (uint)buffer[p++] << 24;
+                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].r = valor32;
             }
             for (i = 0; i < quantMedidas; i++)
             {
-                int num;
-                num = buffer[p++];
-                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].resultado = num;
+                int valor;
+                valor = buffer[p++];
+                if (i < resultadoIR.quantMedidas) resultadoIR.medidas[i].resultado = valor;
             }
             tipoEquipamento = "";
             arquivoEnsaio = "";

@@ -21,8 +21,8 @@ namespace CONTROLADOR
                 case 51: return "HG371";
                 case 116: return "HG371+TF371";
                 case 56: return "HGF148";
-                case 105: return "LGI2000";
-                case 54: return "LGI3000";
+                case T3581: return "LGI2000";
+                case TR3581: return "LGI3000";
                 default: return codigo.ToString();
             }
         }

@@ -19,7 +19,7 @@ namespace CONTROLADOR
         /// <summary>
         /// Devolve o arquivo gravado, ou null quando a pasta ou o arquivo não pode ser gravado.
         /// </summary>
-        public string gravaResultado()
+        public string gravaResultadoExcel()
         {
             string arquivo = arquivoResultado(".xlsx");
             if (arquivo == null) return null;

@@ -18,7 +18,7 @@ namespace CONTROLADOR
         /// </summary>
         public static string RIR2string(uint r)
         {
-            if (r > 5000000)
+            if (r > Constantes.IR_RMAX_MAX)
             {
                 return "SUP";
             }
@@ -36,7 +36,7 @@ namespace CONTROLADOR
 
             if (r >= 100)
             {
-                return ((double)r).ToString("F0") + "kR";
+                return r.ToString("F0") + "kR";
             }
 
             return "INF";

@@ -35,7 +35,7 @@ namespace Simulador
         public double alimentacao;
         public double carga;
         public double fp;
-        public int pollsDesbloqueio;
+        public int consultasDesbloqueio;
         public bool gbAberto;
         public bool semUSB;
 
@@ -51,7 +51,7 @@ namespace Simulador
             alimentacao = le("TESTADOR_ALIMENTACAO", 220);
             carga = le("TESTADOR_CARGA", 1);
             fp = le("TESTADOR_FP", 0.9);
-            pollsDesbloqueio = (int)le("TESTADOR_DESBLOQUEIO", 0);
+            consultasDesbloqueio = (int)le("TESTADOR_DESBLOQUEIO", 0);
             gbAberto = le("TESTADOR_GB_ABERTO", 0) != 0;
             semUSB = le("TESTADOR_SEM_USB", 0) != 0;
         }

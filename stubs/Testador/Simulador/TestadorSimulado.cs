@@ -129,7 +129,7 @@ namespace Simulador
                 case 't': segundos = lgi() ? le16(passo, 2) : le16(passo, 3); break;
             }
             duracaoMs = Math.Min(segundos * 100, 1000);
-            desbloqueioRestante = (passo[1] == 'h' || passo[1] == 'g' || passo[1] == 'r' || passo[1] == 'l') ? config.pollsDesbloqueio : 0;
+            desbloqueioRestante = (passo[1] == 'h' || passo[1] == 'g' || passo[1] == 'r' || passo[1] == 'l') ? config.consultasDesbloqueio : 0;
             tempo.Restart();
         }
 

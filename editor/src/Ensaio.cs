@@ -242,8 +242,8 @@ namespace editor
             this.instrucao = "";    //Instrução
             this.imagem = "";       //Imagem
             this.observacao = "";
-            this.metodo = 0;        //Direta
-            this.local = 0;         //Equipamento
+            this.metodo = LCMetodo.DIRETO;
+            this.local = LCLocal.EQUIPAMENTO;
             this.tempo1 = 3;        //3 segundos
             this.tempo2 = 10;       //10 segundos
             this.i_max = 1000;      //1mA

@@ -36,22 +36,22 @@ namespace editor
       }
       // The codes here must match buttonOK_Click. A code with no button leaves the group
       // unchecked.
-      radioButtonDireto.Checked = medida.metodo == 0;
-      radioButtonAlternativo.Checked = medida.metodo == 1;
-      radioButtonNTL.Checked = medida.metodo == 5;
-      radioButtonNLTD.Checked = medida.metodo == 4;
-      radioButtonNDTL.Checked = medida.metodo == 3;
-      radioButtonNTD.Checked = medida.metodo == 2;
-      radioButtonEquipamento.Checked = medida.local == 0;
-      radioButtonParteAplicada.Checked = medida.local == 1;
-      radioButtonTerra.Checked = medida.local == 2;
-      radioButtonToque.Checked = medida.local == 3;
-      radioButtonPaciente.Checked = medida.local == 4;
-      radioButtonAuxiliar.Checked = medida.local == 5;
-      radioButtonPacienteV110.Checked = medida.local == 6;
-      radioButtonPolAmbas.Checked = medida.polaridade == 0;
-      radioButtonPolDir.Checked = medida.polaridade == 1;
-      radioButtonPolInv.Checked = medida.polaridade == 2;
+      radioButtonDireto.Checked = medida.metodo == LCMetodo.DIRETO;
+      radioButtonAlternativo.Checked = medida.metodo == LCMetodo.ALTERNATIVO;
+      radioButtonNTL.Checked = medida.metodo == LCMetodo.NLTL;
+      radioButtonNLTD.Checked = medida.metodo == LCMetodo.NLTD;
+      radioButtonNDTL.Checked = medida.metodo == LCMetodo.NDTL;
+      radioButtonNTD.Checked = medida.metodo == LCMetodo.NDTD;
+      radioButtonEquipamento.Checked = medida.local == LCLocal.EQUIPAMENTO;
+      radioButtonParteAplicada.Checked = medida.local == LCLocal.PARTE_APLICADA;
+      radioButtonTerra.Checked = medida.local == LCLocal.TERRA;
+      radioButtonToque.Checked = medida.local == LCLocal.TOQUE;
+      radioButtonPaciente.Checked = medida.local == LCLocal.PACIENTE;
+      radioButtonAuxiliar.Checked = medida.local == LCLocal.AUXILIAR;
+      radioButtonPacienteV110.Checked = medida.local == LCLocal.PACIENTEV110;
+      radioButtonPolAmbas.Checked = medida.polaridade == LCPolaridade.AMBAS;
+      radioButtonPolDir.Checked = medida.polaridade == LCPolaridade.DIRETA;
+      radioButtonPolInv.Checked = medida.polaridade == LCPolaridade.INVERTIDA;
       // NumericUpDown throws if stored values fall outside the ranges the form sets, such as
       // tempo2 ≥ 2 or i_max 10–5000.
       numericUpDownTempo1.Value = medida.tempo1;
@@ -72,23 +72,23 @@ namespace editor
 
     private void buttonOK_Click(object sender, EventArgs e)
     {
-      // The final else is the fallback, so with nothing checked this saves metodo 2 and local 6.
-      if (radioButtonDireto.Checked) medida.metodo = 0; else
-      if (radioButtonAlternativo.Checked) medida.metodo = 1; else
-      if (radioButtonNTL.Checked) medida.metodo = 5; else
-      if (radioButtonNLTD.Checked) medida.metodo = 4; else
-      if (radioButtonNDTL.Checked) medida.metodo = 3; else
-      medida.metodo = 2;
-      if (radioButtonEquipamento.Checked) medida.local = 0; else
-      if (radioButtonParteAplicada.Checked) medida.local = 1; else
-      if (radioButtonTerra.Checked) medida.local = 2; else
-      if (radioButtonToque.Checked) medida.local = 3; else
-      if (radioButtonPaciente.Checked) medida.local = 4; else
-      if (radioButtonAuxiliar.Checked) medida.local = 5; else
-      medida.local = 6;
-      if (radioButtonPolAmbas.Checked) medida.polaridade = 0; else
-      if (radioButtonPolDir.Checked) medida.polaridade = 1; else
-      medida.polaridade = 2;
+      // The final else is the fallback, so with nothing checked this saves metodo NDTD and local PACIENTEV110.
+      if (radioButtonDireto.Checked) medida.metodo = LCMetodo.DIRETO; else
+      if (radioButtonAlternativo.Checked) medida.metodo = LCMetodo.ALTERNATIVO; else
+      if (radioButtonNTL.Checked) medida.metodo = LCMetodo.NLTL; else
+      if (radioButtonNLTD.Checked) medida.metodo = LCMetodo.NLTD; else
+      if (radioButtonNDTL.Checked) medida.metodo = LCMetodo.NDTL; else
+      medida.metodo = LCMetodo.NDTD;
+      if (radioButtonEquipamento.Checked) medida.local = LCLocal.EQUIPAMENTO; else
+      if (radioButtonParteAplicada.Checked) medida.local = LCLocal.PARTE_APLICADA; else
+      if (radioButtonTerra.Checked) medida.local = LCLocal.TERRA; else
+      if (radioButtonToque.Checked) medida.local = LCLocal.TOQUE; else
+      if (radioButtonPaciente.Checked) medida.local = LCLocal.PACIENTE; else
+      if (radioButtonAuxiliar.Checked) medida.local = LCLocal.AUXILIAR; else
+      medida.local = LCLocal.PACIENTEV110;
+      if (radioButtonPolAmbas.Checked) medida.polaridade = LCPolaridade.AMBAS; else
+      if (radioButtonPolDir.Checked) medida.polaridade = LCPolaridade.DIRETA; else
+      medida.polaridade = LCPolaridade.INVERTIDA;
       medida.tempo1 = (int)numericUpDownTempo1.Value;
       medida.tempo2 = (int)numericUpDownTempo2.Value;
       medida.i_max = (int)numericUpDownImax.Value;

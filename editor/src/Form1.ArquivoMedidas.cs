@@ -30,18 +30,18 @@ namespace editor
 
         private void salvarComoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SaveFileDialog openFileDialog1 = new SaveFileDialog();
-            openFileDialog1.Filter = "Arquivos de ensaios|*.ens";
-            openFileDialog1.Title = "Selecione o ensaio";
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = "Arquivos de ensaios|*.ens";
+            saveFileDialog1.Title = "Selecione o ensaio";
             // Here "ensaios" is taken inside the working directory itself.
-            openFileDialog1.InitialDirectory = System.IO.Directory.GetCurrentDirectory() + "\\ensaios";
+            saveFileDialog1.InitialDirectory = System.IO.Directory.GetCurrentDirectory() + "\\ensaios";
 
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                salvaEnsaioXML(openFileDialog1.FileName);
+                salvaEnsaioXML(saveFileDialog1.FileName);
                 // Remembering the chosen name makes later Save calls write to it. The modified
                 // flag is cleared only after the write returns.
-                nomeArquivoEditado = openFileDialog1.FileName;
+                nomeArquivoEditado = saveFileDialog1.FileName;
                 controlModificado = false;
             }
         }
@@ -94,11 +94,11 @@ namespace editor
 
         private void btnProcurarDiretorio_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog openFileDialog1 = new FolderBrowserDialog();
-            openFileDialog1.Description = "Selecionar diretório";
-            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderBrowserDialog1 = new FolderBrowserDialog();
+            folderBrowserDialog1.Description = "Selecionar diretório";
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
 			{
-                textDiretorioResultados.Text = openFileDialog1.SelectedPath;
+                textDiretorioResultados.Text = folderBrowserDialog1.SelectedPath;
             }
         }
 
@@ -204,63 +204,63 @@ namespace editor
         {
             // A new step opens with index 0 and true. The double-click handlers open the same form
             // with the clicked row and false.
-            FormMedidaLGI2000GB com = new FormMedidaLGI2000GB(this, 0, true);
-            com.ShowDialog();
+            FormMedidaLGI2000GB formMedida = new FormMedidaLGI2000GB(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonNovaMedidaLC_Click(object sender, EventArgs e)
         {
-            FormMedidaLGI2000LC com = new FormMedidaLGI2000LC(this, 0, true);
-            com.ShowDialog();
+            FormMedidaLGI2000LC formMedida = new FormMedidaLGI2000LC(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonNovaMedidaIR_Click(object sender, EventArgs e)
         {
-            FormMedidaLGI2000IR com = new FormMedidaLGI2000IR(this, 0, true);
-            com.ShowDialog();
+            FormMedidaLGI2000IR formMedida = new FormMedidaLGI2000IR(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonNovaMedidaTF_Click(object sender, EventArgs e)
         {
-            FormMedidaLGI2000TF com = new FormMedidaLGI2000TF(this, 0, true);
-            com.ShowDialog();
+            FormMedidaLGI2000TF formMedida = new FormMedidaLGI2000TF(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonBELDALIXNova_Click(object sender, EventArgs e)
         {
-            FormMedidaBELDALIX com = new FormMedidaBELDALIX(this, 0, true);
-            com.ShowDialog();
+            FormMedidaBELDALIX formMedida = new FormMedidaBELDALIX(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonHGI7000GBNova_Click(object sender, EventArgs e)
         {
-            FormMedidaHGI7000GB com = new FormMedidaHGI7000GB(this, 0, true);
-            com.ShowDialog();
+            FormMedidaHGI7000GB formMedida = new FormMedidaHGI7000GB(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonHGI7000LCNova_Click(object sender, EventArgs e)
         {
             // The form gets the same three-phase setting that the grid uses for its SF columns.
-            FormMedidaHGI7000LC com = new FormMedidaHGI7000LC(this, 0, true, checkBoxModTrif.Checked);
-            com.ShowDialog();
+            FormMedidaHGI7000LC formMedida = new FormMedidaHGI7000LC(this, 0, true, checkBoxModTrif.Checked);
+            formMedida.ShowDialog();
         }
 
         private void buttonHG371HPNova_Click(object sender, EventArgs e)
         {
-            FormMedidaHG371HP com = new FormMedidaHG371HP(this, 0, true);
-            com.ShowDialog();
+            FormMedidaHG371HP formMedida = new FormMedidaHG371HP(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonHG371GBNova_Click(object sender, EventArgs e)
         {
-            FormMedidaHG371GB com = new FormMedidaHG371GB(this, 0, true);
-            com.ShowDialog();
+            FormMedidaHG371GB formMedida = new FormMedidaHG371GB(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         private void buttonHG371TFNova_Click(object sender, EventArgs e)
         {
-            FormMedidaHG371TF com = new FormMedidaHG371TF(this, 0, true);
-            com.ShowDialog();
+            FormMedidaHG371TF formMedida = new FormMedidaHG371TF(this, 0, true);
+            formMedida.ShowDialog();
         }
 
         public void atualizaDataGridGB()
@@ -391,10 +391,10 @@ namespace editor
         public void atualizaDataGridHGI7000LC()
         {
             int i = 1;
-            string[] S1 = { "Aberta", "Fechada" };
-            string[] S35 = { "Direta", "Invertida" };
-            string[] DMT1 = { "T1", "Bdm1", "V110" };
-            string[] DMT2 = { "T2", "Bdm2" };
+            string[] textoAbertaFechada = { "Aberta", "Fechada" };
+            string[] textoDiretaInvertida = { "Direta", "Invertida" };
+            string[] textoDMT1 = { "T1", "Bdm1", "V110" };
+            string[] textoDMT2 = { "T2", "Bdm2" };
 
             // -1 marks "no current cell". The restore below runs only for a row greater than zero
             // and column that still exist after the refill (Eliminar may have removed the row, the
@@ -443,9 +443,9 @@ namespace editor
                 // 0 shows "Aberta" or "Direta", 1 shows "Fechada" or "Invertida". DMT1 must be 0
                 // to 2 and DMT2 must be 0 or 1, or the index throws while the grid is built.
                 if (checkBoxModTrif.Checked)
-                    dataGridHGI7000LC.Rows.Add(new Object[] { i++, confMedida.inicio, S1[Convert.ToInt32(confMedida.S1)], S35[Convert.ToInt32(confMedida.S5)], S1[Convert.ToInt32(confMedida.S7)], S35[Convert.ToInt32(confMedida.S9)], S1[Convert.ToInt32(confMedida.S10)], S1[Convert.ToInt32(confMedida.S12)], S1[Convert.ToInt32(confMedida.S13)], DMT1[confMedida.DMT1], DMT2[confMedida.DMT2], confMedida.tempo1, confMedida.tempo2, confMedida.CAmin, confMedida.CAmax, confMedida.CCmin, confMedida.CCmax, confMedida.instrucao, S1[Convert.ToInt32(confMedida.SF1)], S1[Convert.ToInt32(confMedida.SF2)], S1[Convert.ToInt32(confMedida.SF3)] });
+                    dataGridHGI7000LC.Rows.Add(new Object[] { i++, confMedida.inicio, textoAbertaFechada[Convert.ToInt32(confMedida.S1)], textoDiretaInvertida[Convert.ToInt32(confMedida.S5)], textoAbertaFechada[Convert.ToInt32(confMedida.S7)], textoDiretaInvertida[Convert.ToInt32(confMedida.S9)], textoAbertaFechada[Convert.ToInt32(confMedida.S10)], textoAbertaFechada[Convert.ToInt32(confMedida.S12)], textoAbertaFechada[Convert.ToInt32(confMedida.S13)], textoDMT1[confMedida.DMT1], textoDMT2[confMedida.DMT2], confMedida.tempo1, confMedida.tempo2, confMedida.CAmin, confMedida.CAmax, confMedida.CCmin, confMedida.CCmax, confMedida.instrucao, textoAbertaFechada[Convert.ToInt32(confMedida.SF1)], textoAbertaFechada[Convert.ToInt32(confMedida.SF2)], textoAbertaFechada[Convert.ToInt32(confMedida.SF3)] });
                 else
-                    dataGridHGI7000LC.Rows.Add(new Object[] { i++, confMedida.inicio, S1[Convert.ToInt32(confMedida.S1)], S35[Convert.ToInt32(confMedida.S5)], S1[Convert.ToInt32(confMedida.S7)], S35[Convert.ToInt32(confMedida.S9)], S1[Convert.ToInt32(confMedida.S10)], S1[Convert.ToInt32(confMedida.S12)], S1[Convert.ToInt32(confMedida.S13)], DMT1[confMedida.DMT1], DMT2[confMedida.DMT2], confMedida.tempo1, confMedida.tempo2, confMedida.CAmin, confMedida.CAmax, confMedida.CCmin, confMedida.CCmax, confMedida.instrucao });
+                    dataGridHGI7000LC.Rows.Add(new Object[] { i++, confMedida.inicio, textoAbertaFechada[Convert.ToInt32(confMedida.S1)], textoDiretaInvertida[Convert.ToInt32(confMedida.S5)], textoAbertaFechada[Convert.ToInt32(confMedida.S7)], textoDiretaInvertida[Convert.ToInt32(confMedida.S9)], textoAbertaFechada[Convert.ToInt32(confMedida.S10)], textoAbertaFechada[Convert.ToInt32(confMedida.S12)], textoAbertaFechada[Convert.ToInt32(confMedida.S13)], textoDMT1[confMedida.DMT1], textoDMT2[confMedida.DMT2], confMedida.tempo1, confMedida.tempo2, confMedida.CAmin, confMedida.CAmax, confMedida.CCmin, confMedida.CCmax, confMedida.instrucao });
             }
 
             dataGridHGI7000LC.ClearSelection();
@@ -471,8 +471,7 @@ namespace editor
                 // 5000001 shows "Não há".
                 if (confMedida.r_max <= 5000000)
                 {
-                    int temp = confMedida.r_max / 1000;
-                    r_max = temp.ToString();
+                    r_max = (confMedida.r_max / 1000).ToString();
                 }
                 else
                     r_max = "Não há";
@@ -526,80 +525,80 @@ namespace editor
             // RowIndex is -1 for the header row, so double-clicking a header opens nothing.
             if (e.RowIndex < 0)
                 return;
-            FormMedidaLGI2000GB com = new FormMedidaLGI2000GB(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaLGI2000GB formMedida = new FormMedidaLGI2000GB(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridLC_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaLGI2000LC com = new FormMedidaLGI2000LC(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaLGI2000LC formMedida = new FormMedidaLGI2000LC(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridIR_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaLGI2000IR com = new FormMedidaLGI2000IR(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaLGI2000IR formMedida = new FormMedidaLGI2000IR(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridTF_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaLGI2000TF com = new FormMedidaLGI2000TF(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaLGI2000TF formMedida = new FormMedidaLGI2000TF(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridBELDALIX_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaBELDALIX com = new FormMedidaBELDALIX(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaBELDALIX formMedida = new FormMedidaBELDALIX(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridHGI7000GB_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaHGI7000GB com = new FormMedidaHGI7000GB(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaHGI7000GB formMedida = new FormMedidaHGI7000GB(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridHGI7000LC_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaHGI7000LC com = new FormMedidaHGI7000LC(this, e.RowIndex, false, checkBoxModTrif.Checked);
-            com.ShowDialog();
+            FormMedidaHGI7000LC formMedida = new FormMedidaHGI7000LC(this, e.RowIndex, false, checkBoxModTrif.Checked);
+            formMedida.ShowDialog();
         }
 
         private void dataGridHG371HP_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaHG371HP com = new FormMedidaHG371HP(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaHG371HP formMedida = new FormMedidaHG371HP(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridHG371GB_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaHG371GB com = new FormMedidaHG371GB(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaHG371GB formMedida = new FormMedidaHG371GB(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void dataGridHG371TF_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            FormMedidaHG371TF com = new FormMedidaHG371TF(this, e.RowIndex, false);
-            com.ShowDialog();
+            FormMedidaHG371TF formMedida = new FormMedidaHG371TF(this, e.RowIndex, false);
+            formMedida.ShowDialog();
         }
 
         private void buttonAcimaGB_Click(object sender, EventArgs e)

@@ -19,14 +19,14 @@ namespace editor
             DialogResult dr = MessageBox.Show("Clonar a medida " + (dataGridBELDALIX.CurrentCell.RowIndex + 1).ToString() + " colocando-a a posição " + (dataGridBELDALIX.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?", MessageBoxButtons.YesNo);
             if (dr == DialogResult.Yes)
             {
-                ConfigMedidaBELDALIX cmhp = new ConfigMedidaBELDALIX();
+                ConfigMedidaBELDALIX clone = new ConfigMedidaBELDALIX();
                 // This assumes grid row i shows medidas[i], so the row index addresses the same
                 // entry in the list.
-                cmhp.Clonar(ensaio.configBELDALIX.medidas[dataGridBELDALIX.CurrentCell.RowIndex]);
+                clone.Clonar(ensaio.configBELDALIX.medidas[dataGridBELDALIX.CurrentCell.RowIndex]);
                 // Inserting at RowIndex + 1 places the copy right after the original. When the
                 // original is the last row, that index equals the list count, and Insert appends
                 // the copy at the end.
-                ensaio.configBELDALIX.medidas.Insert(dataGridBELDALIX.CurrentCell.RowIndex + 1, cmhp);
+                ensaio.configBELDALIX.medidas.Insert(dataGridBELDALIX.CurrentCell.RowIndex + 1, clone);
                 // The grid is rebuilt so the new entry appears as a row.
                 atualizaDataGridBELDALIX();
             }
@@ -40,9 +40,9 @@ namespace editor
             DialogResult dr = MessageBox.Show("Clonar a medida " + (dataGridHGI7000GB.CurrentCell.RowIndex + 1).ToString() + " colocando-a a posição " + (dataGridHGI7000GB.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?", MessageBoxButtons.YesNo);
             if (dr == DialogResult.Yes)
             {
-                ConfigMedidaHGI7000GB cmhp = new ConfigMedidaHGI7000GB();
-                cmhp.Clonar(ensaio.configHGI7000GB.medidas[dataGridHGI7000GB.CurrentCell.RowIndex]);
-                ensaio.configHGI7000GB.medidas.Insert(dataGridHGI7000GB.CurrentCell.RowIndex + 1, cmhp);
+                ConfigMedidaHGI7000GB clone = new ConfigMedidaHGI7000GB();
+                clone.Clonar(ensaio.configHGI7000GB.medidas[dataGridHGI7000GB.CurrentCell.RowIndex]);
+                ensaio.configHGI7000GB.medidas.Insert(dataGridHGI7000GB.CurrentCell.RowIndex + 1, clone);
                 atualizaDataGridHGI7000GB();
             }
         }
@@ -55,9 +55,9 @@ namespace editor
             DialogResult dr = MessageBox.Show("Clonar a medida " + (dataGridHGI7000IR.CurrentCell.RowIndex + 1).ToString() + " colocando-a a posição " + (dataGridHGI7000IR.CurrentCell.RowIndex + 2).ToString() + "?", "Clonar medida?", MessageBoxButtons.YesNo);
             if (dr == DialogResult.Yes)
             {
-                ConfigMedidaHGI7000IR cmhp = new ConfigMedidaHGI7000IR();
-                cmhp.Clonar(ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.CurrentCell.RowIndex]);
-                ensaio.configHGI7000IR.medidas.Insert(dataGridHGI7000IR.CurrentCell.RowIndex + 1, cmhp);
+                ConfigMedidaHGI7000IR clone = new ConfigMedidaHGI7000IR();
+                clone.Clonar(ensaio.configHGI7000IR.medidas[dataGridHGI7000IR.CurrentCell.RowIndex]);
+                ensaio.configHGI7000IR.medidas.Insert(dataGridHGI7000IR.CurrentCell.RowIndex + 1, clone);
                 atualizaDataGridHGI7000IR();
             }
         }

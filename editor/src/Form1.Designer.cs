@@ -184,7 +184,7 @@ namespace editor
             this.buttonBELDALIXAcima = new System.Windows.Forms.Button();
             this.buttonBELDALIXAbaixo = new System.Windows.Forms.Button();
             this.tabPageHGI7000GB = new System.Windows.Forms.TabPage();
-            this.tableLayoutPaneHGI7000GB = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanelHGI7000GB = new System.Windows.Forms.TableLayoutPanel();
             this.buttonClonarMedidaHGIGB = new System.Windows.Forms.Button();
             this.dataGridHGI7000GB = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -326,7 +326,7 @@ namespace editor
             this.tableLayoutPanel7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridBELDALIX)).BeginInit();
             this.tabPageHGI7000GB.SuspendLayout();
-            this.tableLayoutPaneHGI7000GB.SuspendLayout();
+            this.tableLayoutPanelHGI7000GB.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridHGI7000GB)).BeginInit();
             this.tabPageHGI7000LC.SuspendLayout();
             this.tableLayoutPanelHGI7000LC.SuspendLayout();
@@ -2207,7 +2207,7 @@ namespace editor
             // 
             // tabPageHGI7000GB
             // 
-            this.tabPageHGI7000GB.Controls.Add(this.tableLayoutPaneHGI7000GB);
+            this.tabPageHGI7000GB.Controls.Add(this.tableLayoutPanelHGI7000GB);
             this.tabPageHGI7000GB.Location = new System.Drawing.Point(4, 22);
             this.tabPageHGI7000GB.Name = "tabPageHGI7000GB";
             this.tabPageHGI7000GB.Size = new System.Drawing.Size(1121, 422);
@@ -2215,33 +2215,33 @@ namespace editor
             this.tabPageHGI7000GB.Text = "Resistência de aterramento";
             this.tabPageHGI7000GB.UseVisualStyleBackColor = true;
             // 
-            // tableLayoutPaneHGI7000GB
+            // tableLayoutPanelHGI7000GB
             // 
-            this.tableLayoutPaneHGI7000GB.ColumnCount = 10;
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPaneHGI7000GB.Controls.Add(this.buttonClonarMedidaHGIGB, 9, 0);
-            this.tableLayoutPaneHGI7000GB.Controls.Add(this.dataGridHGI7000GB, 0, 1);
-            this.tableLayoutPaneHGI7000GB.Controls.Add(this.buttonHGI7000GBAbaixo, 3, 0);
-            this.tableLayoutPaneHGI7000GB.Controls.Add(this.buttonHGI7000GBNova, 0, 0);
-            this.tableLayoutPaneHGI7000GB.Controls.Add(this.buttonHGI7000GBAcima, 2, 0);
-            this.tableLayoutPaneHGI7000GB.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tableLayoutPaneHGI7000GB.Location = new System.Drawing.Point(0, 0);
-            this.tableLayoutPaneHGI7000GB.Name = "tableLayoutPaneHGI7000GB";
-            this.tableLayoutPaneHGI7000GB.RowCount = 2;
-            this.tableLayoutPaneHGI7000GB.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-            this.tableLayoutPaneHGI7000GB.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tableLayoutPaneHGI7000GB.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPaneHGI7000GB.Size = new System.Drawing.Size(1121, 422);
-            this.tableLayoutPaneHGI7000GB.TabIndex = 18;
+            this.tableLayoutPanelHGI7000GB.ColumnCount = 10;
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+            this.tableLayoutPanelHGI7000GB.Controls.Add(this.buttonClonarMedidaHGIGB, 9, 0);
+            this.tableLayoutPanelHGI7000GB.Controls.Add(this.dataGridHGI7000GB, 0, 1);
+            this.tableLayoutPanelHGI7000GB.Controls.Add(this.buttonHGI7000GBAbaixo, 3, 0);
+            this.tableLayoutPanelHGI7000GB.Controls.Add(this.buttonHGI7000GBNova, 0, 0);
+            this.tableLayoutPanelHGI7000GB.Controls.Add(this.buttonHGI7000GBAcima, 2, 0);
+            this.tableLayoutPanelHGI7000GB.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelHGI7000GB.Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanelHGI7000GB.Name = "tableLayoutPanelHGI7000GB";
+            this.tableLayoutPanelHGI7000GB.RowCount = 2;
+            this.tableLayoutPanelHGI7000GB.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tableLayoutPanelHGI7000GB.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.tableLayoutPanelHGI7000GB.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tableLayoutPanelHGI7000GB.Size = new System.Drawing.Size(1121, 422);
+            this.tableLayoutPanelHGI7000GB.TabIndex = 18;
             // 
             // buttonClonarMedidaHGIGB
             // 
@@ -2268,7 +2268,7 @@ namespace editor
             this.dataGridViewTextBoxColumn19,
             this.dataGridViewTextBoxColumn21,
             this.dataGridViewTextBoxColumn22});
-            this.tableLayoutPaneHGI7000GB.SetColumnSpan(this.dataGridHGI7000GB, 10);
+            this.tableLayoutPanelHGI7000GB.SetColumnSpan(this.dataGridHGI7000GB, 10);
             this.dataGridHGI7000GB.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridHGI7000GB.Location = new System.Drawing.Point(3, 43);
             this.dataGridHGI7000GB.Name = "dataGridHGI7000GB";
@@ -2679,7 +2679,7 @@ namespace editor
             this.buttonClonarGrupo.TabIndex = 25;
             this.buttonClonarGrupo.Text = "Clonar grupo";
             this.buttonClonarGrupo.UseVisualStyleBackColor = true;
-            this.buttonClonarGrupo.Click += new System.EventHandler(this.buttonClonar_Click);
+            this.buttonClonarGrupo.Click += new System.EventHandler(this.buttonClonarGrupo_Click);
             // 
             // buttonClonarMedida
             // 
@@ -3329,7 +3329,7 @@ namespace editor
             this.tableLayoutPanel7.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridBELDALIX)).EndInit();
             this.tabPageHGI7000GB.ResumeLayout(false);
-            this.tableLayoutPaneHGI7000GB.ResumeLayout(false);
+            this.tableLayoutPanelHGI7000GB.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridHGI7000GB)).EndInit();
             this.tabPageHGI7000LC.ResumeLayout(false);
             this.tableLayoutPanelHGI7000LC.ResumeLayout(false);

@@ -34,7 +34,7 @@ namespace editor
             // 0x36. Unlisted names fall to the last branch of the section chain below, so they
             // write the LGI2000 sections.
             if (textBoxEquip.Text == "HGI7000") writer.WriteElementString("testador", ((byte)0x68).ToString());
-            else if (textBoxEquip.Text == "HP7100") writer.WriteElementString("testador", ((byte)0x70).ToString());
+            else if (textBoxEquip.Text == "HP7100") writer.WriteElementString("testador", ((byte)TestadorIds.HP7100).ToString());
             else if (textBoxEquip.Text == "GBT7200") writer.WriteElementString("testador", ((byte)0x67).ToString());
             else if (textBoxEquip.Text == "LCT7300") writer.WriteElementString("testador", ((byte)0x6c).ToString());
             else if (textBoxEquip.Text == "HG371") writer.WriteElementString("testador", ((byte)0x33).ToString());
@@ -172,12 +172,12 @@ namespace editor
             // kept. A value that is present but not numeric, or outside Int16, throws.
             if (doc.SelectNodes("/configEnsaio/resultados/opcaoGravacao").Count > 0)
             {
-                int x = Convert.ToInt16(doc.SelectNodes("/configEnsaio/resultados/opcaoGravacao")[0].InnerText);
-                if (x == 1) radioButtonTXT.Checked = true;
-                else if (x == 2) radioButtonPDF.Checked = true;
-                else if (x == 3) radioButtonCSV.Checked = true;
-                else if (x == 4) radioButtonTXTUnico.Checked = true;
-                else if (x == 5) radioButtonCSVUnico.Checked = true;
+                int opcaoGravacao = Convert.ToInt16(doc.SelectNodes("/configEnsaio/resultados/opcaoGravacao")[0].InnerText);
+                if (opcaoGravacao == 1) radioButtonTXT.Checked = true;
+                else if (opcaoGravacao == 2) radioButtonPDF.Checked = true;
+                else if (opcaoGravacao == 3) radioButtonCSV.Checked = true;
+                else if (opcaoGravacao == 4) radioButtonTXTUnico.Checked = true;
+                else if (opcaoGravacao == 5) radioButtonCSVUnico.Checked = true;
                 else radioButtonExcel.Checked = true;
             }
             // arquivoResultados, diretorioResultados, pdfMostraConfig and pdfMostraInstru are
@@ -186,7 +186,7 @@ namespace editor
             // argument shown.
             textArquivoResultados.Text = doc.SelectNodes("/configEnsaio/resultados/arquivoResultados")[0].InnerText;
             textDiretorioResultados.Text = doc.SelectNodes("/configEnsaio/resultados/diretorioResultados")[0].InnerText;
-            textBoxModeloExcel.Text = (Utils.XMLextraiString(doc, "/configEnsaio/resultados/arquivoModeloExcel", 0, " "));
+            textBoxModeloExcel.Text = Utils.XMLextraiString(doc, "/configEnsaio/resultados/arquivoModeloExcel", 0, " ");
 
             checkBoxMostraConfig.Checked = Convert.ToBoolean(doc.SelectNodes("/configEnsaio/resultados/pdfMostraConfig")[0].InnerText);
             checkBoxPDFMostraInstru.Checked = Convert.ToBoolean(doc.SelectNodes("/configEnsaio/resultados/pdfMostraInstru")[0].InnerText);

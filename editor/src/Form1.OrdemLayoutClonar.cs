@@ -120,8 +120,8 @@ namespace editor
             }
             foreach (ConfigMedidaTF m in ensaio.configLGI2000TF.medidas)
             {
-                m.i_min = (double)0.0f;
-                m.i_max = (double)10.0f;
+                m.i_min = 0.0;
+                m.i_max = 10.0;
                 m.p_min = 0;
                 m.p_max = 1000;
             }
@@ -338,8 +338,8 @@ namespace editor
             tabControl1.Controls.Remove(tabPageHG371TF);
 
 
-            // These variant flags are computed for every equipment, but the shown code reads them
-            // only in the HGI7000 and HP7100 branches.
+            // These variant flags are computed for every equipment, but only the HGI7000 and
+            // HP7100 code reads them.
             pci_at500 = String.Equals(textBoxEquipVar.Text, "HGI7000T") || String.Equals(textBoxEquipVar.Text, "HP7100T");
             pci_cc_com_ir = String.Equals(textBoxEquipVar.Text, "HGI7000F") || String.Equals(textBoxEquipVar.Text, "HP7100IR");
             pci_cc_sem_ir = String.Equals(textBoxEquipVar.Text, "HGI7000N") || String.Equals(textBoxEquipVar.Text, "HP7100CC");  
@@ -546,8 +546,7 @@ namespace editor
         private void buttonModeloExcel_Click(object sender, EventArgs e)
         {
             OpenFileDialog open = new OpenFileDialog();
-            String ext = ".xlsx";
-            open.Filter = "Modelo Excel|*" + ext;
+            open.Filter = "Modelo Excel|*.xlsx";
             open.Title = "Carregar";
             open.InitialDirectory = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath),
                 "modelos excel");
@@ -574,10 +573,10 @@ namespace editor
             if (checkBoxExcelConvertePDF.Checked) checkBoxExcelAbre.Checked = false;
         }
 
-        private void buttonClonar_Click(object sender, EventArgs e)
+        private void buttonClonarGrupo_Click(object sender, EventArgs e)
         {
-            FormClonaMedidaLC formBuildEditor = new FormClonaMedidaLC(this);
-            formBuildEditor.ShowDialog();
+            FormClonaMedidaLC formClonaMedida = new FormClonaMedidaLC(this);
+            formClonaMedida.ShowDialog();
         }
 
         /// <summary>

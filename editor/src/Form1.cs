@@ -168,7 +168,7 @@ namespace editor
                 // Only the codes listed here are accepted. Any other value throws, so everything
                 // after this chain can assume eq is one of these nine codes.
                 if (eq == 104) textBoxEquip.Text = "HGI7000"; 
-                else if (eq == 112) textBoxEquip.Text = "HP7100"; 
+                else if (eq == (byte)TestadorIds.HP7100) textBoxEquip.Text = "HP7100"; 
                 else if (eq == 103) textBoxEquip.Text = "GBT7200"; 
                 else if (eq == 108) textBoxEquip.Text = "LCT7300"; 
                 else if (eq == 51) textBoxEquip.Text = "HG371"; 
@@ -187,7 +187,7 @@ namespace editor
                 {
                     // The two checks are independent ifs, but eq can match at most one of them, so
                     // only one override ever applies.
-                    if(eq == 112)           textBoxEquipVar.Text = "HP7100IR";
+                    if(eq == (byte)TestadorIds.HP7100) textBoxEquipVar.Text = "HP7100IR";
                     if (eq == 104)         textBoxEquipVar.Text = "HGI7000F";
                 }
                 // The scanner setting is read before defineLayout is called.
@@ -261,7 +261,7 @@ namespace editor
                         atualizaDataGridHGI7000IR();
                     }
                 }
-                else if (eq == 112)
+                else if (eq == (byte)TestadorIds.HP7100)
                 {
                     // Code 112 has only the HP table, plus IR under the same two flags as code
                     // 104.
@@ -433,7 +433,7 @@ namespace editor
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn49;
         private System.Windows.Forms.Button buttonClonarGrupo;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelHGI7000LC;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPaneHGI7000GB;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelHGI7000GB;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
         private System.Windows.Forms.TabPage tabPageHGI7000IR;
         private System.Windows.Forms.Button buttonAbaixoHGI7000IR;

@@ -62,7 +62,6 @@ namespace editor
             else if (medida.freq == 50) comboBoxFreq.SelectedIndex = 1;
             else comboBoxFreq.SelectedIndex = 2;
 
-            numericUpDownTempo.Value = medida.tempo;
             // The test voltage goes in before the initial and final ones. Each later write can
             // still raise it through the handlers below.
             numericUpDownTensao.Value = medida.v;

@@ -54,7 +54,7 @@ namespace editor
             if (doc.SelectSingleNode(node) != null)
             {
                 XmlNodeList nodes = doc.SelectNodes(node);
-                valor = Convert.ToString(nodes[index].InnerText);
+                valor = nodes[index].InnerText;
             }
             else
                 valor = vdefault;
